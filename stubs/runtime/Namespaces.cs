@@ -1,0 +1,16 @@
+// Stand-in for namespaces of the runtime that the program's files only import: one type each, so
+// that their using lines resolve.
+namespace GeneXus.Resources { public class GXResourceManager { } }
+namespace GeneXus.Metadata { public class GxMetadata { } }
+namespace GeneXus.Reorg { public class GXReorganization { } }
+namespace GeneXus.XML { public class GXXMLReader { } }
+namespace GeneXus.Web { public class GxWebSession { } }
+namespace GeneXus.Web.Security { public class WebSecurityHelper { } }
+namespace GeneXus.Cache { public class CacheAPI { } }
+namespace GeneXus.Mail { public class GXMailMessage { } }
+namespace GeneXus.WebControls { public class GXWebControl { } }
+namespace GeneXus.Services { public class GXServices { } }
+namespace GeneXus.Encryption { public class CryptoImpl { } }
+namespace GeneXus.Cryptography { public class GXHashing { } }
+namespace GeneXus.Http.Client { public class GxHttpClient { } }
+namespace GeneXus.Http.Server { public class GxHttpCookie { } }

@@ -1,0 +1,148 @@
+// Stand-in for the runtime's utilities (GeneXus.Utils): string and number helpers, the 1-based
+// collection and the base of the structured data types, whose JSON goes through Newtonsoft.Json.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using GeneXus.Application;
+using Newtonsoft.Json;
+
+namespace GeneXus.Utils
+{
+   public static class StringUtil
+   {
+      public static string Format( string format, params string[] args )
+      {
+         for ( int i = args.Length; i >= 1; i-- )
+            format = format.Replace( "%" + i, args[i - 1] );
+         return format;
+      }
+
+      public static string RTrim( string s ) { return (s ?? "").TrimEnd( ' ' ); }
+      public static string LTrim( string s ) { return (s ?? "").TrimStart( ' ' ); }
+      public static string Trim( string s ) { return (s ?? "").Trim( ' ' ); }
+      public static string Lower( string s ) { return (s ?? "").ToLower(); }
+      public static string Upper( string s ) { return (s ?? "").ToUpper(); }
+
+      public static int StrCmp( string a, string b )
+      {
+         return string.CompareOrdinal( RTrim( a ), RTrim( b ) );
+      }
+
+      public static string Concat( string a, string b, string separator )
+      {
+         return a + separator + b;
+      }
+
+      public static string StringReplace( string s, string from, string to )
+      {
+         return (s ?? "").Replace( from, to );
+      }
+
+      public static string Str( decimal value, int length, int decimals )
+      {
+         return Math.Round( value, decimals ).ToString( "F" + decimals, CultureInfo.InvariantCulture ).PadLeft( length );
+      }
+   }
+
+   public static class NumberUtil
+   {
+      public static decimal Val( string s, string decimalPoint )
+      {
+         decimal d;
+         return decimal.TryParse( (s ?? "").Trim().Replace( decimalPoint, "." ), NumberStyles.Number, CultureInfo.InvariantCulture, out d ) ? d : 0;
+      }
+   }
+
+   public static class GXUtil
+   {
+      public static void SaveToEventLog( string source, Exception e )
+      {
+         Console.Error.WriteLine( source + ": " + e.Message );
+      }
+
+      public static string UrlEncode( string s )
+      {
+         return Uri.EscapeDataString( s ?? "" );
+      }
+   }
+
+   /// <summary>The collection of the generated code: items are numbered from 1.</summary>
+   public class GXBaseCollection<T> : IEnumerable<T>
+   {
+      readonly List<T> items = new List<T>();
+
+      public GXBaseCollection( )
+      {
+      }
+
+      public GXBaseCollection( IGxContext context, string type, string nameSpace )
+      {
+      }
+
+      [JsonIgnore]
+      public int Count { get { return items.Count; } }
+
+      public T Item( int index )
+      {
+         return items[index - 1];
+      }
+
+      public void Add( T item, int index )
+      {
+         if ( index == 0 )
+            items.Add( item );
+         else
+            items.Insert( index - 1, item );
+      }
+
+      public void Clear( )
+      {
+         items.Clear();
+      }
+
+      public IEnumerator<T> GetEnumerator( )
+      {
+         return items.GetEnumerator();
+      }
+
+      IEnumerator IEnumerable.GetEnumerator( )
+      {
+         return items.GetEnumerator();
+      }
+   }
+
+   /// <summary>Base of the structured data types: their gxTpr_ properties carry the JSON names.</summary>
+   [JsonObject( MemberSerialization.OptIn )]
+   public class GxUserType
+   {
+      protected IGxContext context;
+
+      public GxUserType( )
+      {
+      }
+
+      public GxUserType( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public virtual string ToJSonString( bool includeState, bool includeNonInitialized )
+      {
+         return JsonConvert.SerializeObject( this );
+      }
+
+      public virtual bool FromJSonString( string s, object messages )
+      {
+         try
+         {
+            JsonConvert.PopulateObject( s, this );
+            return true;
+         }
+         catch ( JsonException )
+         {
+            return false;
+         }
+      }
+   }
+}
