@@ -45,3 +45,16 @@ CREATE TABLE [PCCorredor] (
    [PCCorredorId] INTEGER PRIMARY KEY AUTOINCREMENT,
    [CorredorCodIdentificador] varchar(20) COLLATE NOCASE NULL,
    [CorredorCorreoContacto] varchar(100) COLLATE NOCASE NULL);
+-- The mail service that the password-change mail goes through: the stand-in on this machine
+-- (stubs/mailservice, started with port 8025 and the user name and password below).
+INSERT INTO [PCParametro]([PCParametroTipo], [PCParametroAtributo], [PCParametroValor]) VALUES
+   ('MicrosoftGraph', 'MSG_Token_Secure', '0'),
+   ('MicrosoftGraph', 'MSG_Token_Host', '127.0.0.1:8025'),
+   ('MicrosoftGraph', 'MSG_Token_BaseUrl', '/oauth2/v2.0/'),
+   ('MicrosoftGraph', 'MSG_Token_UserName', 'portal'),
+   ('MicrosoftGraph', 'MSG_Token_Password', 'portal-mail'),
+   ('MicrosoftGraph', 'MSG_Token_Datos', 'grant_type=password&scope=mail.send'),
+   ('MicrosoftGraph', 'MSG_Send_Secure', '0'),
+   ('MicrosoftGraph', 'MSG_Send_Host', '127.0.0.1:8025'),
+   ('MicrosoftGraph', 'MSG_Send_BaseUrl', '/v1.0/users/portal/'),
+   ('MailPassword', 'HTML_RECPASSWORD01', '<html><body><p>Para cambiar su contraseña siga este enlace:</p><p><a href="#LINKENVIO">#LINKENVIO</a></p></body></html>');

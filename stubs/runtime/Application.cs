@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Threading;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Http;
 
 namespace GeneXus.Application
 {
@@ -21,6 +22,7 @@ namespace GeneXus.Application
       string GetMessage( string id, string language );
       void CommitDataStores( string callerName, IDataStoreProvider provider );
       void CloseConnections( );
+      IGxSession GetSession( );
    }
 
    public class GxContext : IGxContext
@@ -69,6 +71,11 @@ namespace GeneXus.Application
          foreach ( GxDataStore ds in dataStores.Values )
             ds.Close();
       }
+
+      public IGxSession GetSession( )
+      {
+         return new GxSession();
+      }
    }
 }
 
@@ -96,6 +103,11 @@ namespace GeneXus.Procedure
 
       protected void exitApplication( )
       {
+      }
+
+      protected string Encrypt64( string value, string key )
+      {
+         return GeneXus.Encryption.Crypto.Encrypt64( value, key );
       }
 
       public static WaitCallback PropagateCulture( WaitCallback callback )

@@ -10,7 +10,4 @@ namespace GeneXus.Cache { public class CacheAPI { } }
 namespace GeneXus.Mail { public class GXMailMessage { } }
 namespace GeneXus.WebControls { public class GXWebControl { } }
 namespace GeneXus.Services { public class GXServices { } }
-namespace GeneXus.Encryption { public class CryptoImpl { } }
 namespace GeneXus.Cryptography { public class GXHashing { } }
-namespace GeneXus.Http.Client { public class GxHttpClient { } }
-namespace GeneXus.Http.Server { public class GxHttpCookie { } }

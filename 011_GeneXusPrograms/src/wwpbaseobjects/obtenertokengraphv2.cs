@@ -270,6 +270,7 @@ namespace GeneXus.Programs
 			{
 				AV14Error = true;
 			}
+			AV12resultado = ! AV14Error;
 			context.CommitDataStores( "prcguardartokenusuario", pr_default);
 			cleanup();
 		}

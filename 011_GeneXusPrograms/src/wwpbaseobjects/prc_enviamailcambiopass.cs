@@ -125,6 +125,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                A141SecUserId = P00723_A141SecUserId[0] ;
                AV35GXLvl14 = 1;
                AV30SecUserId = A141SecUserId;
+               AV18UserName = A149SecUserName;
                pr_default.readNext(1);
             }
             pr_default.close(1);
@@ -142,7 +143,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             GXt_boolean1 = AV36Resultado;
             new GeneXus.Programs.prcguardartokenusuario(context ).execute(  AV30SecUserId,  AV23Key,  AV28token, out  GXt_boolean1) ;
             AV36Resultado = GXt_boolean1;
-            if ( ! this.AV11Error )
+            if ( AV36Resultado )
             {
                new GeneXus.Programs.wwpbaseobjects.obtenertokengraphv2(context ).execute( out  AV15SDTTokenJson, out  AV11Error) ;
                if ( ! this.AV11Error )
