@@ -27,6 +27,7 @@ CREATE TABLE [SecUser] (
    [SecUserName] varchar(100) COLLATE NOCASE NOT NULL,
    [SecUserPassword] varchar(100) NOT NULL DEFAULT '',
    [SecUserDescripcion] varchar(100) COLLATE NOCASE NOT NULL DEFAULT '',
+   [SecUserPadre] smallint NULL,
    [SecUserCargaPolizas] bit NOT NULL DEFAULT 0,
    [SecUserMail] varchar(100) COLLATE NOCASE NOT NULL DEFAULT '',
    [SecUserKey] varchar(400) NULL,

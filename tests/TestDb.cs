@@ -39,9 +39,11 @@ namespace Security.Tests
 
       public long Count( string sql, params object[] args ) { return Convert.ToInt64( Scalar( sql, args ) ); }
 
+      public static readonly string Root = Path.GetFullPath( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".." ) );
+
       public static string Bin( string project, string file )
       {
-         return Path.GetFullPath( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", project, "bin", file ) );
+         return Path.Combine( Root, project, "bin", file );
       }
 
       public static int Run( string workDir, out string output, string program, params string[] args )

@@ -14,7 +14,7 @@ namespace GeneXus.Programs.wwpbaseobjects
    /// or a paging counter. Each cmbav combo is listed right before the variable holding its value,
    /// so the item list and the selection travel together.
    /// </summary>
-   public class secuserww : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   public partial class secuserww : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
       /// <summary>
       /// Registers each browser event this page answers: the handler to run, the values posted with

@@ -5,10 +5,12 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
+using System.Text;
 using System.Threading;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
+using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
@@ -23,6 +25,13 @@ namespace GeneXus.Application
       void CommitDataStores( string callerName, IDataStoreProvider provider );
       void CloseConnections( );
       IGxSession GetSession( );
+      string wjLoc { get; set; }
+      short wjLocDisableFrm { get; set; }
+      StringBuilder Output { get; }
+      IDictionary<string, string> HiddenFields { get; }
+      msglist GX_msglist { get; }
+      LocalUtil localUtil { get; }
+      void WriteHtmlText( string html );
    }
 
    public class GxContext : IGxContext
@@ -30,6 +39,17 @@ namespace GeneXus.Application
       readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
 
       public short Gx_err { get; set; }
+      public string wjLoc { get; set; }
+      public short wjLocDisableFrm { get; set; }
+      public StringBuilder Output { get; } = new StringBuilder();
+      public IDictionary<string, string> HiddenFields { get; } = new Dictionary<string, string>();
+      public msglist GX_msglist { get; } = new msglist();
+      public LocalUtil localUtil { get; } = new LocalUtil();
+
+      public void WriteHtmlText( string html )
+      {
+         Output.Append( html );
+      }
 
       public IGxDataStore GetDataStore( string id )
       {

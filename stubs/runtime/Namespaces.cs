@@ -11,3 +11,12 @@ namespace GeneXus.Mail { public class GXMailMessage { } }
 namespace GeneXus.WebControls { public class GXWebControl { } }
 namespace GeneXus.Services { public class GXServices { } }
 namespace GeneXus.Cryptography { public class GXHashing { } }
+namespace GeneXus.Base { public class GXBaseObject { } }
+namespace GeneXus.Search { public class GXSearchService { } }
+namespace GeneXus.Postprocessors { public class GXPostprocessor { } }
+namespace GeneXus.Messaging { public class GXMessageQueue { } }
+namespace GeneXus.Secure { public class GXSecureToken { } }
+namespace GeneXus.Security { public class GxSecurityProvider { } }
+namespace GeneXus.Storage { public class GXStorageProvider { } }
+namespace GeneXus.WebRemoting { public class GXRemoteObject { } }
+namespace GeneXus.WebSockets { public class GXWebSocket { } }

@@ -4,6 +4,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
 using GeneXus.Application;
 using Newtonsoft.Json;
 
@@ -39,14 +42,54 @@ namespace GeneXus.Utils
          return (s ?? "").Replace( from, to );
       }
 
+      public static string LTrimStr( decimal value, int length, int decimals )
+      {
+         return Str( value, length, decimals ).TrimStart();
+      }
+
+      public static string NToC( decimal value, int length, int decimals, string decimalPoint, string thousands )
+      {
+         return Str( value, length, decimals ).Replace( ".", decimalPoint );
+      }
+
+      public static bool StrToBool( string s )
+      {
+         return (s ?? "").Trim().ToLower() == "true" || (s ?? "").Trim() == "1";
+      }
+
+      public static string BoolToStr( bool b )
+      {
+         return b ? "true" : "false";
+      }
+
       public static string Str( decimal value, int length, int decimals )
       {
          return Math.Round( value, decimals ).ToString( "F" + decimals, CultureInfo.InvariantCulture ).PadLeft( length );
       }
    }
 
+   /// <summary>Dates as text, one format for every date format number: yyyy-MM-dd HH:mm:ss.</summary>
+   public class LocalUtil
+   {
+      public DateTime CToT( string s, int dateFormat )
+      {
+         DateTime d;
+         return DateTime.TryParse( (s ?? "").Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out d ) ? d : DateTime.MinValue;
+      }
+
+      public string TToC( DateTime d, int dateFormat )
+      {
+         return d == DateTime.MinValue ? "" : d.ToString( "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture );
+      }
+   }
+
    public static class NumberUtil
    {
+      public static long Int( long value )
+      {
+         return value;
+      }
+
       public static decimal Val( string s, string decimalPoint )
       {
          decimal d;
@@ -86,6 +129,11 @@ namespace GeneXus.Utils
       public T Item( int index )
       {
          return items[index - 1];
+      }
+
+      public void Add( T item )
+      {
+         items.Add( item );
       }
 
       public void Add( T item, int index )
@@ -130,6 +178,27 @@ namespace GeneXus.Utils
       public virtual string ToJSonString( bool includeState, bool includeNonInitialized )
       {
          return JsonConvert.SerializeObject( this );
+      }
+
+      public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace )
+      {
+         XmlSerializer serializer = new XmlSerializer( GetType(), new XmlRootAttribute( name ) );
+         using ( StringWriter w = new StringWriter() )
+         {
+            serializer.Serialize( w, this );
+            return w.ToString();
+         }
+      }
+
+      /// <summary>Takes the values of the XML that ToXml wrote.</summary>
+      public bool FromXml( string xml, object messages, string name, string nameSpace )
+      {
+         XmlSerializer serializer = new XmlSerializer( GetType(), new XmlRootAttribute( name ) );
+         object read = serializer.Deserialize( new StringReader( xml ) );
+         foreach ( System.Reflection.PropertyInfo p in GetType().GetProperties() )
+            if ( p.CanWrite )
+               p.SetValue( this, p.GetValue( read ) );
+         return true;
       }
 
       public virtual bool FromJSonString( string s, object messages )

@@ -1,0 +1,336 @@
+// Stand-in for the runtime's web layer (GeneXus.Http pages, GeneXus.WebControls): pages are
+// System.Web handlers that render plain HTML forms. There is no browser-side script library:
+// every event is a full post-back of the form carrying _EventName, and the user controls are drawn
+// as plain HTML controls that post the event names and properties the pages read with cgiGet
+// (a button's own properties travel in the query string of its formaction).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Utils;
+using GeneXus.WebControls;
+
+namespace GeneXus.Http
+{
+   public abstract class GXHttpHandler : IHttpHandler
+   {
+      protected IGxContext context;
+      protected bool IsMain;
+      protected bool isStatic;
+
+      public bool IsReusable { get { return false; } }
+
+      public void ProcessRequest( HttpContext httpContext )
+      {
+         httpContext.Response.ContentType = "text/html; charset=utf-8";
+         webExecute();
+      }
+
+      public virtual void webExecute( ) { }
+      public virtual void initialize( ) { }
+      public virtual void cleanup( ) { }
+      protected virtual void createObjects( ) { }
+      public virtual void InitializeDynEvents( ) { }
+      protected void setEventMetadata( string eventName, string metadata ) { }
+      protected bool isFullAjaxMode( ) { return false; }
+      protected bool isPostBack( ) { return HttpContext.Current.Request.HttpMethod == "POST"; }
+      protected void AssignProp( string prefix, bool isMasterPage, string control, string property, string value, bool sendAjax ) { }
+      protected void AssignAttri( string prefix, bool isMasterPage, string attribute, string value ) { }
+
+      protected string cgiGet( string name )
+      {
+         HttpRequest r = HttpContext.Current.Request;
+         return r.QueryString[name] ?? r.Form[name] ?? "";
+      }
+
+      int nextPar;
+
+      /// <summary>The next of the page's parameters, which follow the ? of its URL separated by commas.</summary>
+      protected string GetNextPar( )
+      {
+         string[] pars = HttpContext.Current.Request.Url.Query.TrimStart( '?' ).Split( ',' );
+         return nextPar < pars.Length ? HttpUtility.UrlDecode( pars[nextPar++] ) : "";
+      }
+
+      protected void CallWebObject( string url )
+      {
+         context.wjLoc = url;
+      }
+
+      protected string formatLink( string obj, object[] parms, string[] names )
+      {
+         return parms.Length == 0 ? obj : obj + "?" + string.Join( ",", parms );
+      }
+
+      /// <summary>Sends the page written so far, or the redirect that an event asked for.</summary>
+      protected void flushBuffer( )
+      {
+         HttpResponse response = HttpContext.Current.Response;
+         if ( ! string.IsNullOrEmpty( context.wjLoc ) )
+            response.Redirect( context.wjLoc, false );
+         else
+            response.Write( context.Output.ToString() );
+         context.Output.Clear();
+      }
+   }
+
+   public class GXDataArea : GXHttpHandler
+   {
+   }
+
+   /// <summary>Creates the page class that the URL names (/wwpbaseobjects.secuserww.aspx gives
+   /// GeneXus.Programs.wwpbaseobjects.secuserww) from the assemblies in bin/.</summary>
+   public class GXPageHandlerFactory : IHttpHandlerFactory
+   {
+      public IHttpHandler GetHandler( HttpContext httpContext, string requestType, string url, string pathTranslated )
+      {
+         string name = "GeneXus.Programs." + VirtualPathUtility.GetFileName( url ).Replace( ".aspx", "" );
+         foreach ( System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies() )
+         {
+            Type t = a.GetTypes().FirstOrDefault( x => string.Equals( x.FullName, name, StringComparison.OrdinalIgnoreCase ) && typeof( IHttpHandler ).IsAssignableFrom( x ) );
+            if ( t != null )
+               return (IHttpHandler)Activator.CreateInstance( t );
+         }
+         throw new HttpException( 404, "Not found: " + url );
+      }
+
+      public void ReleaseHandler( IHttpHandler handler ) { }
+   }
+
+   /// <summary>Plain HTML for the controls that the pages draw.</summary>
+   public static class GxWebStd
+   {
+      static string E( string s ) { return HttpUtility.HtmlEncode( s ?? "" ); }
+
+      public static void gx_hidden_field( IGxContext context, string name, string value )
+      {
+         context.HiddenFields[name] = value;
+      }
+
+      public static void gx_form_start( IGxContext context, string title, string action )
+      {
+         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + E( title ) + "</title></head><body><form method=\"post\" action=\"" + E( action ) + "\">" );
+      }
+
+      public static void gx_form_end( IGxContext context )
+      {
+         foreach ( KeyValuePair<string, string> h in context.HiddenFields )
+            context.WriteHtmlText( "<input type=\"hidden\" name=\"" + E( h.Key ) + "\" value=\"" + E( h.Value ) + "\">" );
+         context.WriteHtmlText( "</form></body></html>" );
+      }
+
+      public static void gx_text( IGxContext context, string tag, string id, string text )
+      {
+         context.WriteHtmlText( "<" + tag + " id=\"" + E( id ) + "\">" + E( text ) + "</" + tag + ">" );
+      }
+
+      public static void gx_messages( IGxContext context )
+      {
+         foreach ( string m in context.GX_msglist.Items )
+            gx_text( context, "p", "gxErrorViewer", m );
+      }
+
+      public static void gx_single_line_edit( IGxContext context, string name, string value, string type )
+      {
+         context.WriteHtmlText( "<input type=\"" + type + "\" name=\"" + E( name ) + "\" id=\"" + E( name ) + "\" value=\"" + E( value ) + "\">" );
+      }
+
+      public static void gx_combobox_ctrl( IGxContext context, GXCombobox combo, string value )
+      {
+         context.WriteHtmlText( "<select name=\"" + E( combo.Name ) + "\" id=\"" + E( combo.Name ) + "\">" );
+         foreach ( KeyValuePair<string, string> i in combo.Items )
+            context.WriteHtmlText( "<option value=\"" + E( i.Key ) + "\"" + (StringUtil.StrCmp( i.Key, value ) == 0 ? " selected" : "") + ">" + E( i.Value ) + "</option>" );
+         context.WriteHtmlText( "</select>" );
+      }
+
+      /// <summary>A submit button that posts the event; query carries the properties of this button.</summary>
+      public static void gx_button_ctrl( IGxContext context, string id, string eventName, string caption, string query )
+      {
+         context.WriteHtmlText( "<button type=\"submit\" id=\"" + E( id ) + "\" name=\"_EventName\" value=\"" + E( eventName ) + "\"" + (string.IsNullOrEmpty( query ) ? "" : " formaction=\"?" + E( query ) + "\"") + ">" + E( caption ) + "</button>" );
+      }
+
+      public static void gx_link( IGxContext context, string id, string url, string text )
+      {
+         context.WriteHtmlText( "<a id=\"" + E( id ) + "\" href=\"" + E( url ) + "\">" + E( text ) + "</a>" );
+      }
+   }
+}
+
+namespace GeneXus.WebControls
+{
+   using GeneXus.Http;
+
+   public class GXWebForm
+   {
+      public string Caption = "";
+   }
+
+   public class GXWebColumn
+   {
+   }
+
+   /// <summary>A grid row: the HTML of its cells.</summary>
+   public class GXWebRow
+   {
+      public readonly List<string> Cells = new List<string>();
+
+      public void AddColumnProperties( string text, string link )
+      {
+         string e = HttpUtility.HtmlEncode( text ?? "" );
+         Cells.Add( string.IsNullOrEmpty( link ) ? e : "<a href=\"" + HttpUtility.HtmlEncode( link ) + "\">" + e + "</a>" );
+      }
+   }
+
+   public class GXWebGrid
+   {
+      readonly List<GXWebRow> rows = new List<GXWebRow>();
+      readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+      public GXWebGrid( IGxContext context )
+      {
+      }
+
+      public void Clear( )
+      {
+         rows.Clear();
+      }
+
+      public void AddObjectProperty( string name, object value )
+      {
+         properties[name] = value;
+      }
+
+      public void AddRow( GXWebRow row )
+      {
+         rows.Add( row );
+      }
+
+      public void Render( IGxContext context, string id, IList<string> titles )
+      {
+         StringBuilder sb = new StringBuilder( "<table id=\"" + id + "\" border=\"1\"><thead><tr>" );
+         foreach ( string t in titles )
+            sb.Append( "<th>" ).Append( HttpUtility.HtmlEncode( t ) ).Append( "</th>" );
+         sb.Append( "</tr></thead><tbody>" );
+         foreach ( GXWebRow r in rows )
+            sb.Append( "<tr class=\"gxrow\"><td>" ).Append( string.Join( "</td><td>", r.Cells ) ).Append( "</td></tr>" );
+         context.WriteHtmlText( sb.Append( "</tbody></table>" ).ToString() );
+      }
+   }
+
+   public class GXCombobox
+   {
+      public string Name = "";
+      public readonly List<KeyValuePair<string, string>> Items = new List<KeyValuePair<string, string>>();
+
+      public void addItem( string value, string description, short index )
+      {
+         Items.Add( new KeyValuePair<string, string>( value, description ) );
+      }
+
+      public void removeAllItems( )
+      {
+         Items.Clear();
+      }
+   }
+
+   public class GXCheckbox
+   {
+      public int Visible = 1;
+   }
+
+   /// <summary>The user controls drawn as plain HTML: the pagination bar and the grid's column
+   /// options (sort ascending, descending, filter text, range and selected value).</summary>
+   public class GXUserControl
+   {
+      readonly Dictionary<string, string> properties = new Dictionary<string, string>( StringComparer.OrdinalIgnoreCase );
+
+      public void SetProperty( string name, object value )
+      {
+         properties[name] = Convert.ToString( value, CultureInfo.InvariantCulture );
+      }
+
+      string Prop( string name )
+      {
+         string v;
+         return properties.TryGetValue( name, out v ) ? v : "";
+      }
+
+      static string Q( string name, string value )
+      {
+         return name + "=" + HttpUtility.UrlEncode( value );
+      }
+
+      public void Render( IGxContext context, string type, string internalName, string containerName )
+      {
+         context.WriteHtmlText( "<div id=\"" + containerName + "\">" );
+         if ( type == "dvelop.dvpaginationbar" )
+            RenderPaginationBar( context, internalName );
+         else if ( type == "dvelop.gxbootstrap.ddogridtitlesettingsm" )
+            RenderColumnOptions( context, internalName );
+         context.WriteHtmlText( "</div>" );
+      }
+
+      void RenderPaginationBar( IGxContext context, string n )
+      {
+         long page = (long)NumberUtil.Val( Prop( "CurrentPage" ), "." );
+         long count = (long)NumberUtil.Val( Prop( "PageCount" ), "." );
+         string changePage = n + ".CHANGEPAGE";
+         string sel = n + "_Selectedpage";
+         GxWebStd.gx_button_ctrl( context, n + "_First", changePage, "|<", Q( sel, "First" ) );
+         GxWebStd.gx_button_ctrl( context, n + "_Previous", changePage, "<", Q( sel, "Previous" ) );
+         for ( long p = 1; p <= count; p++ )
+            GxWebStd.gx_button_ctrl( context, n + "_Page" + p, changePage, p == page ? "[" + p + "]" : p.ToString(), Q( sel, p.ToString() ) );
+         GxWebStd.gx_button_ctrl( context, n + "_Next", changePage, ">", Q( sel, "Next" ) );
+         GxWebStd.gx_button_ctrl( context, n + "_Last", changePage, ">|", Q( sel, "Last" ) );
+         GXCombobox rows = new GXCombobox { Name = n + "_Rowsperpageselectedvalue" };
+         foreach ( string o in Prop( "RowsPerPageOptions" ).Split( new[] { ',' }, StringSplitOptions.RemoveEmptyEntries ) )
+            rows.addItem( o.Split( ':' )[0], o.Split( ':' ).Last(), 0 );
+         GxWebStd.gx_combobox_ctrl( context, rows, Prop( "RowsPerPageSelectedValue" ) );
+         GxWebStd.gx_button_ctrl( context, n + "_Rowsperpage", n + ".CHANGEROWSPERPAGE", Prop( "RowsPerPageCaption" ), "" );
+      }
+
+      void RenderColumnOptions( IGxContext context, string n )
+      {
+         string clicked = n + ".ONOPTIONCLICKED";
+         string[] ids = Prop( "ColumnIds" ).Split( '|' );
+         string[] sort = Prop( "ColumnsSortValues" ).Split( '|' );
+         string[] fixedValues = Prop( "DataListFixedValues" ).Split( '|' );
+         GXCombobox columns = new GXCombobox { Name = n + "_Selectedcolumn" };
+         for ( int i = 0; i < ids.Length; i++ )
+         {
+            string column = ids[i].Split( ':' ).Last();
+            columns.addItem( column, column, 0 );
+            context.WriteHtmlText( "<span>" + HttpUtility.HtmlEncode( column ) + " " );
+            GxWebStd.gx_button_ctrl( context, n + "_" + column + "_Asc", clicked, "^", Q( n + "_Activeeventkey", "<#OrderASC#>" ) + "&" + Q( n + "_Selectedvalue_get", sort[i] ) + "&" + Q( n + "_Selectedcolumn", column ) );
+            GxWebStd.gx_button_ctrl( context, n + "_" + column + "_Dsc", clicked, "v", Q( n + "_Activeeventkey", "<#OrderDSC#>" ) + "&" + Q( n + "_Selectedvalue_get", sort[i] ) + "&" + Q( n + "_Selectedcolumn", column ) );
+            if ( i < fixedValues.Length && fixedValues[i] != "" )
+               foreach ( string v in fixedValues[i].Split( ',' ) )
+                  GxWebStd.gx_button_ctrl( context, n + "_" + column + "_" + v.Split( ':' )[0], clicked, v.Split( ':' ).Last(), Q( n + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( n + "_Selectedvalue_get", v.Split( ':' )[0] ) + "&" + Q( n + "_Selectedcolumn", column ) );
+            context.WriteHtmlText( "</span> " );
+         }
+         context.WriteHtmlText( "<p>" );
+         GxWebStd.gx_combobox_ctrl( context, columns, "" );
+         GxWebStd.gx_single_line_edit( context, n + "_Filteredtext_get", "", "text" );
+         GxWebStd.gx_single_line_edit( context, n + "_Filteredtextto_get", "", "text" );
+         GxWebStd.gx_single_line_edit( context, n + "_Selectedvalue_get", "", "text" );
+         GxWebStd.gx_button_ctrl( context, n + "_Filter", clicked, "Filtrar", Q( n + "_Activeeventkey", "<#Filter#>" ) );
+         context.WriteHtmlText( "</p>" );
+      }
+   }
+}
+
+namespace GeneXus.Utils
+{
+   public class msglist
+   {
+      public readonly List<string> Items = new List<string>();
+
+      public void addItem( string message )
+      {
+         Items.Add( message );
+      }
+   }
+}
