@@ -342,6 +342,8 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          send_integrity_footer_hashes( ) ;
          GxWebStd.gx_form_start( context, lblTextblocktitle_Caption, "wwpbaseobjects.secuserww.aspx");
+         /* Enter in a filter posts REFRESH: the form's first button is its default. */
+         context.WriteHtmlText( "<button type=\"submit\" name=\"_EventName\" value=\"REFRESH\" hidden></button>");
          GxWebStd.gx_text( context, "h1", "TEXTBLOCKTITLE", lblTextblocktitle_Caption);
          GxWebStd.gx_messages( context);
          if ( bttBtninsert_Visible != 0 )

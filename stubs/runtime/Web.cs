@@ -313,8 +313,11 @@ namespace GeneXus.WebControls
          }
          context.WriteHtmlText( "<p>" );
          GxWebStd.gx_combobox_ctrl( context, columns, "" );
+         context.WriteHtmlText( " texto " );
          GxWebStd.gx_single_line_edit( context, n + "_Filteredtext_get", "", "text" );
+         context.WriteHtmlText( " hasta " );
          GxWebStd.gx_single_line_edit( context, n + "_Filteredtextto_get", "", "text" );
+         context.WriteHtmlText( " valor " );
          GxWebStd.gx_single_line_edit( context, n + "_Selectedvalue_get", "", "text" );
          GxWebStd.gx_button_ctrl( context, n + "_Filter", clicked, "Filtrar", Q( n + "_Activeeventkey", "<#Filter#>" ) );
          context.WriteHtmlText( "</p>" );
