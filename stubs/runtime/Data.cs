@@ -4,7 +4,6 @@
 // Connection-Default-File (relative to the current directory); a new file gets the tables of the
 // schema.sql that ships beside the program's assemblies.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -107,8 +106,6 @@ namespace GeneXus.Data.NTier
    public static class GxErrorMask
    {
       public const int GX_NOMASK = 0;
-      public const int GX_MASKNOTFOUND = 1;
-      public const int GX_MASKDUPKEY = 2;
       public const int GX_MASKLOOPLOCK = 4;
    }
 

@@ -187,7 +187,6 @@ namespace GeneXus.WebControls
    public class GXWebGrid
    {
       readonly List<GXWebRow> rows = new List<GXWebRow>();
-      readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
       public GXWebGrid( IGxContext context )
       {
@@ -198,9 +197,9 @@ namespace GeneXus.WebControls
          rows.Clear();
       }
 
+      /// <summary>Properties that the script side of a grid would read; plain HTML has none.</summary>
       public void AddObjectProperty( string name, object value )
       {
-         properties[name] = value;
       }
 
       public void AddRow( GXWebRow row )
@@ -238,7 +237,6 @@ namespace GeneXus.WebControls
 
    public class GXCheckbox
    {
-      public int Visible = 1;
    }
 
    /// <summary>The user controls drawn as plain HTML: the pagination bar and the grid's column
