@@ -46,6 +46,12 @@ CREATE TABLE [PCCorredor] (
    [PCCorredorId] INTEGER PRIMARY KEY AUTOINCREMENT,
    [CorredorCodIdentificador] varchar(20) COLLATE NOCASE NULL,
    [CorredorCorreoContacto] varchar(100) COLLATE NOCASE NULL);
+-- A user's saved values (grid states, columns layouts) by key.
+CREATE TABLE [UserCustomizations] (
+   [UserCustomizationsId] smallint NOT NULL,
+   [UserCustomizationsKey] varchar(200) NOT NULL,
+   [UserCustomizationsValue] text NOT NULL DEFAULT '',
+   PRIMARY KEY ([UserCustomizationsId], [UserCustomizationsKey]));
 -- The mail service that the password-change mail goes through: the stand-in on this machine
 -- (stubs/mailservice, started with port 8025 and the user name and password below).
 INSERT INTO [PCParametro]([PCParametroTipo], [PCParametroAtributo], [PCParametroValor]) VALUES
