@@ -58,6 +58,7 @@ namespace Security.Tests
       readonly string root;
       readonly CookieContainer cookies = new CookieContainer();
       public string Html = "";
+      public byte[] Body = new byte[0];
       public string Location = "";
 
       public Browser( string root )
@@ -110,9 +111,11 @@ namespace Security.Tests
          try { response = (HttpWebResponse)r.GetResponse(); }
          catch ( WebException e ) { response = (HttpWebResponse)e.Response; }
          using ( response )
-         using ( StreamReader reader = new StreamReader( response.GetResponseStream() ) )
+         using ( MemoryStream bytes = new MemoryStream() )
          {
-            Html = reader.ReadToEnd();
+            response.GetResponseStream().CopyTo( bytes );
+            Body = bytes.ToArray();
+            Html = Encoding.UTF8.GetString( Body );
             Location = response.Headers["Location"] ?? "";
          }
          return this;

@@ -190,9 +190,11 @@ namespace GeneXus.Utils
          }
       }
 
-      /// <summary>Takes the values of the XML that ToXml wrote.</summary>
+      /// <summary>Takes the values of the XML that ToXml wrote; none from an empty one.</summary>
       public bool FromXml( string xml, object messages, string name, string nameSpace )
       {
+         if ( string.IsNullOrEmpty( xml ) )
+            return false;
          XmlSerializer serializer = new XmlSerializer( GetType(), new XmlRootAttribute( name ) );
          object read = serializer.Deserialize( new StringReader( xml ) );
          foreach ( System.Reflection.PropertyInfo p in GetType().GetProperties() )
