@@ -20,3 +20,6 @@ namespace GeneXus.Security { public class GxSecurityProvider { } }
 namespace GeneXus.Storage { public class GXStorageProvider { } }
 namespace GeneXus.WebRemoting { public class GXRemoteObject { } }
 namespace GeneXus.WebSockets { public class GXWebSocket { } }
+namespace GeneXus.Http.HttpResponseExtensions { public static class HttpResponseExtensions { } }
+namespace GeneXus.Http.HttpRequestExtensions { public static class HttpRequestExtensions { } }
+namespace GeneXus.Http.HttpRequestValidator { public class HttpRequestValidator { } }

@@ -79,6 +79,11 @@ namespace GeneXus.Http
 
    public class GXDataArea : GXHttpHandler
    {
+      public virtual void initialize_properties( ) { }
+      public virtual bool SupportAjaxEvent( ) { return false; }
+      /// <summary>There is no script output to turn off or on: every event is a full post-back.</summary>
+      protected void disableJsOutput( ) { }
+      protected void enableJsOutput( ) { }
    }
 
    /// <summary>Creates the page class that the URL names (/wwpbaseobjects.secuserww.aspx gives
@@ -166,6 +171,8 @@ namespace GeneXus.WebControls
    public class GXWebForm
    {
       public string Caption = "";
+      public string Headerrawhtml = "", Background = "";
+      public int Textcolor, Backcolor;
    }
 
    public class GXWebColumn
@@ -181,6 +188,15 @@ namespace GeneXus.WebControls
       {
          string e = HttpUtility.HtmlEncode( text ?? "" );
          Cells.Add( string.IsNullOrEmpty( link ) ? e : "<a href=\"" + HttpUtility.HtmlEncode( link ) + "\">" + e + "</a>" );
+      }
+
+      /// <summary>A cell of format 1 (HTML) holds the HTML itself; any other format is text.</summary>
+      public void AddColumnProperties( string text, string link, int format )
+      {
+         if ( format == 1 )
+            Cells.Add( text ?? "" );
+         else
+            AddColumnProperties( text, link );
       }
    }
 
@@ -241,13 +257,13 @@ namespace GeneXus.WebControls
 
    /// <summary>The user controls drawn as plain HTML: the pagination bar and the grid's column
    /// options (sort ascending, descending, filter text, range and selected value).</summary>
-   public class GXUserControl
+   public partial class GXUserControl
    {
       readonly Dictionary<string, string> properties = new Dictionary<string, string>( StringComparer.OrdinalIgnoreCase );
 
       public void SetProperty( string name, object value )
       {
-         properties[name] = Convert.ToString( value, CultureInfo.InvariantCulture );
+         properties[name] = value == null || value is IConvertible ? Convert.ToString( value, CultureInfo.InvariantCulture ) : Newtonsoft.Json.JsonConvert.SerializeObject( value );
       }
 
       string Prop( string name )
@@ -268,6 +284,8 @@ namespace GeneXus.WebControls
             RenderPaginationBar( context, internalName );
          else if ( type == "dvelop.gxbootstrap.ddogridtitlesettingsm" )
             RenderColumnOptions( context, internalName );
+         else
+            RenderDashboardControl( context, type, internalName );
          context.WriteHtmlText( "</div>" );
       }
 
