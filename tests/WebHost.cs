@@ -59,6 +59,7 @@ namespace Security.Tests
       readonly CookieContainer cookies = new CookieContainer();
       public string Html = "";
       public string Location = "";
+      string last;
 
       public Browser( string root )
       {
@@ -81,6 +82,8 @@ namespace Security.Tests
          NameValueCollection form = new NameValueCollection();
          foreach ( Match m in Regex.Matches( Html, "<input type=\"(?:text|hidden)\" name=\"([^\"]*)\"(?: id=\"[^\"]*\")? value=\"([^\"]*)\">" ) )
             form[HttpUtility.HtmlDecode( m.Groups[1].Value )] = HttpUtility.HtmlDecode( m.Groups[2].Value );
+         foreach ( Match m in Regex.Matches( Html, "<input type=\"checkbox\" name=\"([^\"]*)\" value=\"([^\"]*)\" checked>" ) )
+            form[m.Groups[1].Value] = m.Groups[2].Value;
          foreach ( Match m in Regex.Matches( Html, "<select name=\"([^\"]*)\".*?</select>" ) )
          {
             Match selected = Regex.Match( m.Value, "<option value=\"([^\"]*)\" selected>" );
@@ -98,6 +101,8 @@ namespace Security.Tests
          r.CookieContainer = cookies;
          r.AllowAutoRedirect = false;
          r.Proxy = null;
+         r.Referer = last;
+         last = root + page.TrimStart( '/' );
          if ( body != null )
          {
             r.Method = "POST";

@@ -20,3 +20,5 @@ namespace GeneXus.Security { public class GxSecurityProvider { } }
 namespace GeneXus.Storage { public class GXStorageProvider { } }
 namespace GeneXus.WebRemoting { public class GXRemoteObject { } }
 namespace GeneXus.WebSockets { public class GXWebSocket { } }
+namespace GeneXus.Management { public class GXManagement { } }
+namespace GeneXus.Print { public class GxPrinter { } }

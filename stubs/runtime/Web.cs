@@ -40,9 +40,10 @@ namespace GeneXus.Http
       protected void AssignProp( string prefix, bool isMasterPage, string control, string property, string value, bool sendAjax ) { }
       protected void AssignAttri( string prefix, bool isMasterPage, string attribute, string value ) { }
 
+      /// <summary>A posted value, unvalidated: the pages keep XML in hidden fields.</summary>
       protected string cgiGet( string name )
       {
-         HttpRequest r = HttpContext.Current.Request;
+         UnvalidatedRequestValues r = HttpContext.Current.Request.Unvalidated;
          return r.QueryString[name] ?? r.Form[name] ?? "";
       }
 
@@ -63,6 +64,16 @@ namespace GeneXus.Http
       protected string formatLink( string obj, object[] parms, string[] names )
       {
          return parms.Length == 0 ? obj : obj + "?" + string.Join( ",", parms );
+      }
+
+      /// <summary>The page to return to: the one that opened this page (the referrer of its first
+      /// request, kept in the form across post-backs), else the home page, where sign-in leads.</summary>
+      protected string GetCallerURL( )
+      {
+         Uri referrer = HttpContext.Current.Request.UrlReferrer;
+         string url = isPostBack( ) ? cgiGet( "sCallerURL" ) : (referrer == null ? "" : referrer.PathAndQuery);
+         GxWebStd.gx_hidden_field( context, "sCallerURL", url );
+         return string.IsNullOrEmpty( url ) ? "wwpbaseobjects.home.aspx" : url;
       }
 
       /// <summary>Sends the page written so far, or the redirect that an event asked for.</summary>
@@ -182,6 +193,12 @@ namespace GeneXus.WebControls
          string e = HttpUtility.HtmlEncode( text ?? "" );
          Cells.Add( string.IsNullOrEmpty( link ) ? e : "<a href=\"" + HttpUtility.HtmlEncode( link ) + "\">" + e + "</a>" );
       }
+
+      /// <summary>A check box cell: it posts its name with "true" while checked.</summary>
+      public void AddColumnProperties( GXCheckbox chk, string name, bool value )
+      {
+         Cells.Add( "<input type=\"checkbox\" name=\"" + HttpUtility.HtmlEncode( name ) + "\" value=\"true\"" + (value ? " checked" : "") + (chk.Enabled == 0 ? " disabled" : "") + ">" );
+      }
    }
 
    public class GXWebGrid
@@ -237,6 +254,7 @@ namespace GeneXus.WebControls
 
    public class GXCheckbox
    {
+      public int Enabled = 1;
    }
 
    /// <summary>The user controls drawn as plain HTML: the pagination bar and the grid's column
@@ -309,6 +327,8 @@ namespace GeneXus.WebControls
                   GxWebStd.gx_button_ctrl( context, n + "_" + column + "_" + v.Split( ':' )[0], clicked, v.Split( ':' ).Last(), Q( n + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( n + "_Selectedvalue_get", v.Split( ':' )[0] ) + "&" + Q( n + "_Selectedcolumn", column ) );
             context.WriteHtmlText( "</span> " );
          }
+         if ( Prop( "IncludeFilter" ) == "F" )
+            return;
          context.WriteHtmlText( "<p>" );
          GxWebStd.gx_combobox_ctrl( context, columns, "" );
          context.WriteHtmlText( " texto " );
