@@ -23,3 +23,5 @@ namespace GeneXus.WebSockets { public class GXWebSocket { } }
 namespace GeneXus.Http.HttpResponseExtensions { public static class HttpResponseExtensions { } }
 namespace GeneXus.Http.HttpRequestExtensions { public static class HttpRequestExtensions { } }
 namespace GeneXus.Http.HttpRequestValidator { public class HttpRequestValidator { } }
+namespace GeneXus.Management { public class GXManagement { } }
+namespace GeneXus.Print { public class GxPrinter { } }
