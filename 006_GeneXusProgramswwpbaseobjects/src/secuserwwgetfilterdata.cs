@@ -5,7 +5,9 @@ using GeneXus.Http.Client;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Data;
+using GeneXus.Procedure;
 using System;
 using System.Threading;
 using System.Security.Principal;
@@ -1101,6 +1103,46 @@ namespace GeneXus.Programs.wwpbaseobjects
 
 	public class secuserwwgetfilterdata__default : DataStoreHelperBase, IDataStoreHelper
 	{
+		/* P00342 to P00346 select the users of the list's conditions (H002T2 of secuserww__default,
+		   without its order and paging) with the column of their data list first and in order. */
+		protected Object[] conditional_P00342( IGxContext context ,
+		                                       String sColumns ,
+		                                       Object[] dynConstraints )
+		{
+			Object[] GXv_Object = new secuserww__default().getDynamicStatement(1, context, new Object[] {dynConstraints[0], dynConstraints[1], dynConstraints[2], dynConstraints[3], dynConstraints[4], dynConstraints[5], dynConstraints[6], dynConstraints[7], dynConstraints[8], dynConstraints[9], dynConstraints[10], dynConstraints[11], dynConstraints[12], dynConstraints[13], dynConstraints[14], dynConstraints[15], dynConstraints[16], dynConstraints[17], dynConstraints[18], dynConstraints[19], dynConstraints[20], dynConstraints[21], dynConstraints[22], dynConstraints[23], dynConstraints[24], dynConstraints[25], dynConstraints[26], dynConstraints[27], dynConstraints[28], dynConstraints[29], dynConstraints[30], dynConstraints[31], dynConstraints[32], dynConstraints[33], (short)0, false});
+			String scmdbuf = (String)GXv_Object[0];
+			scmdbuf = "SELECT " + sColumns + scmdbuf.Substring(scmdbuf.IndexOf(" FROM [SecUser]")) + " ORDER BY " + sColumns.Substring(0, sColumns.IndexOf(","));
+			return new Object[] {scmdbuf, GXv_Object[1]} ;
+		}
+
+		public override Object[] getDynamicStatement( int cursor ,
+		                                              IGxContext context ,
+		                                              Object[] dynConstraints )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						return conditional_P00342(context, "[SecUserName], [SecUserTokenFecha], [SecUserToken], [SecUserKey], [SecUserMail], [SecUserCargaPolizas], [SecUserDescripcion], [SecUserId]", dynConstraints );
+					case 1 :
+						return conditional_P00342(context, "[SecUserDescripcion], [SecUserTokenFecha], [SecUserToken], [SecUserKey], [SecUserMail], [SecUserCargaPolizas], [SecUserName], [SecUserId]", dynConstraints );
+					case 2 :
+						return conditional_P00342(context, "[SecUserMail], [SecUserTokenFecha], [SecUserToken], [SecUserKey], [SecUserCargaPolizas], [SecUserDescripcion], [SecUserName], [SecUserId]", dynConstraints );
+					case 3 :
+						return conditional_P00342(context, "[SecUserKey], [SecUserTokenFecha], [SecUserToken], [SecUserMail], [SecUserCargaPolizas], [SecUserDescripcion], [SecUserName], [SecUserId]", dynConstraints );
+					case 4 :
+						return conditional_P00342(context, "[SecUserToken], [SecUserTokenFecha], [SecUserKey], [SecUserMail], [SecUserCargaPolizas], [SecUserDescripcion], [SecUserName], [SecUserId]", dynConstraints );
+			}
+			return base.getDynamicStatement(cursor, context, dynConstraints);
+		}
+
+		/* Each cursor takes the values of the list's conditions that its statement kept, as H002T3 does. */
+		public override void setParameters( int cursor ,
+		                                    IFieldSetter stmt ,
+		                                    Object[] parms )
+		{
+			new secuserww__default().setParameters(1, stmt, parms);
+		}
+
 		public ICursor[] getCursors( )
 		{
 			cursorDefinitions();

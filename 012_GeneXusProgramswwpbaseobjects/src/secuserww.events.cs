@@ -62,6 +62,13 @@ namespace GeneXus.Programs.wwpbaseobjects
          Ddo_grid_Columnids = "7:SecUserName|8:SecUserDescripcion|10:SecUserCargaPolizas|11:SecUserMail|12:SecUserKey|13:SecUserToken|14:SecUserTokenFecha";
          Ddo_grid_Columnssortvalues = "1|2|3|4|5|6|7";
          Ddo_grid_Datalistfixedvalues = "||1:Marcado,2:Desmarcado||||";
+         Ddo_grid_Datalistproc = "WWPBaseObjects.SecUserWWGetFilterData";
+         bttBtnexport_Internalname = "BTNEXPORT";
+         bttBtnexportreport_Internalname = "BTNEXPORTREPORT";
+         Ddo_gridcolumnsselector_Internalname = "DDO_GRIDCOLUMNSSELECTOR";
+         Ddo_gridcolumnsselector_Caption = "Columnas";
+         Ddo_managefilters_Internalname = "DDO_MANAGEFILTERS";
+         Innewwindow1_Internalname = "INNEWWINDOW1";
       }
 
       protected void PA2T2( )
@@ -129,6 +136,8 @@ namespace GeneXus.Programs.wwpbaseobjects
          Ddo_grid_Filteredtext_get = cgiGet( "DDO_GRID_Filteredtext_get");
          Ddo_grid_Filteredtextto_get = cgiGet( "DDO_GRID_Filteredtextto_get");
          Ddo_grid_Selectedcolumn = cgiGet( "DDO_GRID_Selectedcolumn");
+         Ddo_gridcolumnsselector_Columnsselectorvalues = cgiGet( "DDO_GRIDCOLUMNSSELECTOR_Columnsselectorvalues");
+         Ddo_managefilters_Activeeventkey = cgiGet( "DDO_MANAGEFILTERS_Activeeventkey");
       }
 
       protected void EVT2T2( )
@@ -183,6 +192,22 @@ namespace GeneXus.Programs.wwpbaseobjects
          else if ( StringUtil.StrCmp(sEvt, "'DOINSERT'") == 0 )
          {
             E192T2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED") == 0 )
+         {
+            E152T2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "DDO_MANAGEFILTERS.ONOPTIONCLICKED") == 0 )
+         {
+            E112T2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "'DOEXPORT'") == 0 )
+         {
+            E202T2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "'DOEXPORTREPORT'") == 0 )
+         {
+            E212T2 ();
          }
       }
 
@@ -350,6 +375,12 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
             GxWebStd.gx_button_ctrl( context, bttBtninsert_Internalname, "'DOINSERT'", "Agregar", "");
          }
+         GxWebStd.gx_button_ctrl( context, bttBtnexport_Internalname, "'DOEXPORT'", "Exportar a Excel", "");
+         GxWebStd.gx_button_ctrl( context, bttBtnexportreport_Internalname, "'DOEXPORTREPORT'", "Exportar reporte", "");
+         ucInnewwindow1.SetProperty("Target", Innewwindow1_Target);
+         ucInnewwindow1.Render(context, "innewwindow", Innewwindow1_Internalname, "INNEWWINDOW1Container");
+         ucDdo_managefilters.SetProperty("DropDownOptionsData", "<#Clean#>:Limpiar filtros|<#Save#>:Guardar filtro como...|<#Manage#>:Administrar filtros");
+         ucDdo_managefilters.Render(context, "dvelop.gxbootstrap.ddoregular", Ddo_managefilters_Internalname, "DDO_MANAGEFILTERSContainer");
          WB2T0_DynamicFilter( 1, cmbavDynamicfiltersselector1, AV25DynamicFiltersSelector1, cmbavDynamicfiltersoperator1, AV26DynamicFiltersOperator1, edtavSecusername1_Internalname, AV27SecUserName1, edtavSecusername1_Visible, edtavSecuserdescripcion1_Internalname, AV91SecUserDescripcion1, imgAdddynamicfilters1_Visible, imgRemovedynamicfilters1_Visible);
          if ( AV28DynamicFiltersEnabled2 )
          {
@@ -363,8 +394,22 @@ namespace GeneXus.Programs.wwpbaseobjects
          ucDdo_grid.SetProperty("ColumnIds", Ddo_grid_Columnids);
          ucDdo_grid.SetProperty("ColumnsSortValues", Ddo_grid_Columnssortvalues);
          ucDdo_grid.SetProperty("DataListFixedValues", Ddo_grid_Datalistfixedvalues);
+         ucDdo_grid.SetProperty("DataListProc", Ddo_grid_Datalistproc);
          ucDdo_grid.Render(context, "dvelop.gxbootstrap.ddogridtitlesettingsm", Ddo_grid_Internalname, "DDO_GRIDContainer");
-         GridContainer.Render( context, subGrid_Internalname, new string[] {"", "", "", "", "", "Name", "Descripción", "Carga Pólizas", "Mail", "Key", "Token", "Token Fecha"});
+         ucDdo_gridcolumnsselector.SetProperty("Caption", Ddo_gridcolumnsselector_Caption);
+         ucDdo_gridcolumnsselector.SetProperty("ColumnsSelectorValues", AV70ColumnsSelector.ToJSonString(false, true));
+         ucDdo_gridcolumnsselector.Render(context, "dvelop.gxbootstrap.ddogridcolumnsselector", Ddo_gridcolumnsselector_Internalname, "DDO_GRIDCOLUMNSSELECTORContainer");
+         string[] sTitles = new string[] {"Name", "Descripción", "Carga Pólizas", "Mail", "Key", "Token", "Token Fecha"};
+         int[] nVisible = new int[] {edtSecUserName_Visible, edtSecUserDescripcion_Visible, chkSecUserCargaPolizas.Visible, edtSecUserMail_Visible, edtSecUserKey_Visible, edtSecUserToken_Visible, edtSecUserTokenFecha_Visible};
+         System.Collections.Generic.List<string> sGridTitles = new System.Collections.Generic.List<string> {"", "", "", "", ""};
+         for ( idxLst = 0 ; idxLst < sTitles.Length ; idxLst++ )
+         {
+            if ( nVisible[idxLst] != 0 )
+            {
+               sGridTitles.Add(sTitles[idxLst]);
+            }
+         }
+         GridContainer.Render( context, subGrid_Internalname, sGridTitles);
          ucGridpaginationbar.SetProperty("CurrentPage", AV79GridCurrentPage);
          ucGridpaginationbar.SetProperty("PageCount", AV80GridPageCount);
          ucGridpaginationbar.SetProperty("RowsPerPageOptions", Gridpaginationbar_Rowsperpageoptions);
@@ -480,6 +525,8 @@ namespace GeneXus.Programs.wwpbaseobjects
          new secisauthbyfunctionalitykey(context ).execute( "WWSecUser_Insert", out  GXt_boolean3) ;
          AV19TempBoolean = GXt_boolean3;
          bttBtninsert_Visible = (AV19TempBoolean ? 1 : 0);
+         /* Execute user subroutine: 'INITIALIZECOLUMNSSELECTOR' */
+         S212 ();
       }
 
       protected void E292T2( )
@@ -521,13 +568,34 @@ namespace GeneXus.Programs.wwpbaseobjects
             edtavAsociarcorredor_Link = formatLink("usuariocorredor.aspx", new object[] {GXUtil.UrlEncode(StringUtil.LTrimStr(A141SecUserId,4,0))}, new string[] {"SecUserId"}) ;
          }
          GridRow.AddColumnProperties(AV94AsociarCorredor, edtavAsociarcorredor_Link);
-         GridRow.AddColumnProperties(A149SecUserName, "");
-         GridRow.AddColumnProperties(A151SecUserDescripcion, "");
-         GridRow.AddColumnProperties((A166SecUserCargaPolizas ? "Sí" : "No"), "");
-         GridRow.AddColumnProperties(A216SecUserMail, "");
-         GridRow.AddColumnProperties(A217SecUserKey, "");
-         GridRow.AddColumnProperties(A218SecUserToken, "");
-         GridRow.AddColumnProperties(context.localUtil.TToC( A219SecUserTokenFecha, 2), "");
+         if ( edtSecUserName_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(A149SecUserName, "");
+         }
+         if ( edtSecUserDescripcion_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(A151SecUserDescripcion, "");
+         }
+         if ( chkSecUserCargaPolizas.Visible != 0 )
+         {
+            GridRow.AddColumnProperties((A166SecUserCargaPolizas ? "Sí" : "No"), "");
+         }
+         if ( edtSecUserMail_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(A216SecUserMail, "");
+         }
+         if ( edtSecUserKey_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(A217SecUserKey, "");
+         }
+         if ( edtSecUserToken_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(A218SecUserToken, "");
+         }
+         if ( edtSecUserTokenFecha_Visible != 0 )
+         {
+            GridRow.AddColumnProperties(context.localUtil.TToC( A219SecUserTokenFecha, 2), "");
+         }
          GridContainer.AddRow(GridRow);
       }
 
@@ -696,6 +764,122 @@ namespace GeneXus.Programs.wwpbaseobjects
             CallWebObject(formatLink("wwpbaseobjects.secuser.aspx", new object[] {GXUtil.UrlEncode(StringUtil.RTrim("INS")),GXUtil.UrlEncode(StringUtil.LTrimStr(0,1,0))}, new string[] {"Mode","SecUserId"}) );
             context.wjLocDisableFrm = 1;
          }
+      }
+
+      protected void E152T2( )
+      {
+         /* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
+         AV70ColumnsSelector.FromJSonString(Ddo_gridcolumnsselector_Columnsselectorvalues, null);
+         AV58ColumnsSelectorXML = AV70ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "PortalCorredores");
+         AV14Session.Set(AV142Pgmname+"ColumnsSelector", AV58ColumnsSelectorXML);
+         new savecolumnsselectorstate(context ).execute( AV142Pgmname+"ColumnsSelector", AV58ColumnsSelectorXML) ;
+      }
+
+      protected void E112T2( )
+      {
+         /* Ddo_managefilters_Onoptionclicked Routine */
+         if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Clean#>") == 0 )
+         {
+            /* Execute user subroutine: 'CLEANFILTERS' */
+            S222 ();
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
+         {
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
+            S162 ();
+            CallWebObject(formatLink("wwpbaseobjects.savefilteras.aspx", new object[] {GXUtil.UrlEncode(StringUtil.RTrim(AV142Pgmname+"Filters")),GXUtil.UrlEncode(StringUtil.RTrim(AV142Pgmname+"GridState"))}, new string[] {"UserKey","GridStateKey"}) );
+            context.wjLocDisableFrm = 1;
+         }
+         else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Manage#>") == 0 )
+         {
+            CallWebObject(formatLink("wwpbaseobjects.managefilters.aspx", new object[] {GXUtil.UrlEncode(StringUtil.RTrim(AV142Pgmname+"Filters"))}, new string[] {"UserKey"}) );
+            context.wjLocDisableFrm = 1;
+         }
+      }
+
+      protected void E202T2( )
+      {
+         /* 'DoExport' Routine */
+         /* Execute user subroutine: 'SAVEGRIDSTATE' */
+         S162 ();
+         new secuserwwexport(context ).execute( out  AV38ExcelFilename, out  AV39ErrorMessage) ;
+         if ( StringUtil.StrCmp(AV38ExcelFilename, "") != 0 )
+         {
+            CallWebObject(formatLink(AV38ExcelFilename, new object[] {}, new string[] {}) );
+            context.wjLocDisableFrm = 0;
+         }
+         else
+         {
+            context.GX_msglist.addItem(AV39ErrorMessage);
+         }
+      }
+
+      protected void E212T2( )
+      {
+         /* 'DoExportReport' Routine */
+         /* Execute user subroutine: 'SAVEGRIDSTATE' */
+         S162 ();
+         Innewwindow1_Target = formatLink("wwpbaseobjects.asecuserwwexportreport.aspx", new object[] {}, new string[] {}) ;
+      }
+
+      /// <summary>The columns layout: the one kept in the session, or else the default with the
+      /// user's saved layout merged in; the grid shows the columns it shows.</summary>
+      protected void S212( )
+      {
+         /* 'INITIALIZECOLUMNSSELECTOR' Routine */
+         if ( StringUtil.StrCmp(AV14Session.Get(AV142Pgmname+"ColumnsSelector"), "") != 0 )
+         {
+            AV70ColumnsSelector.FromXml(AV14Session.Get(AV142Pgmname+"ColumnsSelector"), null, "WWPColumnsSelector", "PortalCorredores");
+         }
+         else
+         {
+            AV70ColumnsSelector = new SdtWWPColumnsSelector(context);
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "Name", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "Descripción", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "Carga Pólizas", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "User Mail", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "User Key", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "User Token", true) ;
+            new wwp_columnsselector_add(context ).execute( ref  AV70ColumnsSelector, "Token Fecha", true) ;
+            new loadcolumnsselectorstate(context ).execute( AV142Pgmname+"ColumnsSelector", out  AV65UserCustomValue) ;
+            if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV65UserCustomValue)) )
+            {
+               AV81ColumnsSelectorAux.FromXml(AV65UserCustomValue, null, "WWPColumnsSelector", "PortalCorredores");
+               new wwp_columnselector_updatecolumns(context ).execute( ref  AV81ColumnsSelectorAux, ref  AV70ColumnsSelector) ;
+            }
+         }
+         edtSecUserName_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserDescripcion_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+         chkSecUserCargaPolizas.Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserMail_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserKey_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserToken_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserTokenFecha_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+      }
+
+      protected void S222( )
+      {
+         /* 'CLEANFILTERS' Routine */
+         AV51TFSecUserName = "";
+         AV52TFSecUserName_Sel = "";
+         AV84TFSecUserDescripcion = "";
+         AV85TFSecUserDescripcion_Sel = "";
+         AV99TFSecUserCargaPolizas_Sel = 0;
+         AV101TFSecUserMail = "";
+         AV102TFSecUserMail_Sel = "";
+         AV103TFSecUserKey = "";
+         AV104TFSecUserKey_Sel = "";
+         AV105TFSecUserToken = "";
+         AV106TFSecUserToken_Sel = "";
+         AV107TFSecUserTokenFecha = DateTime.MinValue;
+         AV108TFSecUserTokenFecha_To = DateTime.MinValue;
+         AV25DynamicFiltersSelector1 = "SECUSERNAME";
+         AV26DynamicFiltersOperator1 = 0;
+         AV27SecUserName1 = "";
+         AV91SecUserDescripcion1 = "";
+         AV28DynamicFiltersEnabled2 = false;
+         AV32DynamicFiltersEnabled3 = false;
       }
 
       protected void S112( )

@@ -125,6 +125,11 @@ namespace GeneXus.Procedure
       {
       }
 
+      protected void CallWebObject( string url )
+      {
+         context.wjLoc = url;
+      }
+
       protected string Encrypt64( string value, string key )
       {
          return GeneXus.Encryption.Crypto.Encrypt64( value, key );

@@ -136,6 +136,7 @@ namespace GeneXus.Data.NTier
       string getString( int id, int size );
       string getVarchar( int id );
       string getLongVarchar( int id );
+      DateTime getGXDateTime( int id );
       DateTime getGXDateTime( int id, bool hasMilliseconds );
       DateTime getGXDate( int id );
       bool wasNull( int id );
@@ -165,6 +166,10 @@ namespace GeneXus.Data.NTier
       }
 
       public virtual void setParameters( int cursor, IFieldSetter stmt, Object[] parms )
+      {
+      }
+
+      public virtual void getResults( int cursor, IFieldGetter rslt, Object[] buf )
       {
       }
 
@@ -226,10 +231,14 @@ namespace GeneXus.Data.NTier
             for ( int i = omitted.Length - 1; i >= 0; i-- )
             {
                values.Insert( 0, omitted.GetValue( i ) );
-               if ( Convert.ToInt32( omitted.GetValue( i ) ) == 1 )
+               if ( Convert.ToInt32( omitted.GetValue( i ) ) == 1 && c.Def.Parms != null )
                   defs.RemoveAt( i );
             }
          }
+         /* A cursor defined without its parameters takes them in the order its statement names them. */
+         if ( c.Def.Parms == null )
+            foreach ( Match m in Regex.Matches( sql, @"@\w+" ) )
+               defs.Add( new Object[] {m.Value} );
          sql = Adapt( sql );
          bool write = ! sql.TrimStart().StartsWith( "SELECT", StringComparison.OrdinalIgnoreCase );
          GxDataStore ds = (GxDataStore)context.GetDataStore( helper.getDataStoreName() );
@@ -366,6 +375,7 @@ namespace GeneXus.Data.NTier
          public string getVarchar( int id ) { return wasNull( id ) ? "" : Convert.ToString( Value( id ) ); }
          public string getLongVarchar( int id ) { return getVarchar( id ); }
          public DateTime getGXDate( int id ) { return getGXDateTime( id, false ).Date; }
+         public DateTime getGXDateTime( int id ) { return getGXDateTime( id, false ); }
 
          public DateTime getGXDateTime( int id, bool hasMilliseconds )
          {
@@ -393,6 +403,13 @@ namespace GeneXus.Data.NTier.ADO
          Name = name;
          Stmt = stmt;
          Parms = parms;
+      }
+
+      /// <summary>A cursor whose parameters are those its statement names, in order.</summary>
+      public CursorDef( string name, string stmt, bool forUpdate, int errMask, bool hold, int cacheFrequency, bool hasNested, bool singleRow )
+      {
+         Name = name;
+         Stmt = stmt;
       }
 
       public CursorDef( string name, string stmt, int errMask, Object[] parms )

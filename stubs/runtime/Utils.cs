@@ -81,10 +81,28 @@ namespace GeneXus.Utils
       {
          return d == DateTime.MinValue ? "" : d.ToString( "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture );
       }
+
+      /// <summary>A number under a picture such as "Z,ZZZ,ZZ9.99": thousands separators when the
+      /// picture has them, its decimals, right-aligned to its length.</summary>
+      public string Format( decimal value, string picture )
+      {
+         int point = picture.IndexOf( '.' );
+         string decimals = point < 0 ? "" : "." + new string( '0', picture.Length - point - 1 );
+         return value.ToString( (picture.Contains( "," ) ? "#,##0" : "0") + decimals, CultureInfo.InvariantCulture ).PadLeft( picture.Length );
+      }
    }
 
    public static class NumberUtil
    {
+      static readonly Random random = new Random();
+
+      /// <summary>A random number from 0 up to, not including, 1.</summary>
+      public static double Random( )
+      {
+         lock ( random )
+            return random.NextDouble();
+      }
+
       public static long Int( long value )
       {
          return value;
@@ -123,6 +141,12 @@ namespace GeneXus.Utils
       {
       }
 
+      /// <summary>The collection of the items given: what JSON reads an array into.</summary>
+      public GXBaseCollection( IEnumerable<T> items )
+      {
+         this.items.AddRange( items );
+      }
+
       [JsonIgnore]
       public int Count { get { return items.Count; } }
 
@@ -157,6 +181,15 @@ namespace GeneXus.Utils
       IEnumerator IEnumerable.GetEnumerator( )
       {
          return items.GetEnumerator();
+      }
+   }
+
+   /// <summary>A collection of simple values; its JSON is an array.</summary>
+   public class GxSimpleCollection<T> : GXBaseCollection<T>
+   {
+      public string ToJSonString( bool includeState )
+      {
+         return JsonConvert.SerializeObject( this );
       }
    }
 

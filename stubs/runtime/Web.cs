@@ -6,12 +6,15 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.WebControls;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace GeneXus.Http
 {
@@ -98,6 +101,23 @@ namespace GeneXus.Http
       }
 
       public void ReleaseHandler( IHttpHandler handler ) { }
+   }
+
+   /// <summary>Sends a file that a program wrote in the host's current directory, such as an
+   /// export's .xlsx, as a download.</summary>
+   public class GXFileDownloadHandler : IHttpHandler
+   {
+      public bool IsReusable { get { return true; } }
+
+      public void ProcessRequest( HttpContext httpContext )
+      {
+         string file = Path.GetFullPath( VirtualPathUtility.GetFileName( httpContext.Request.FilePath ) );
+         if ( ! File.Exists( file ) )
+            throw new HttpException( 404, "Not found: " + httpContext.Request.FilePath );
+         httpContext.Response.ContentType = MimeMapping.GetMimeMapping( file );
+         httpContext.Response.AddHeader( "Content-Disposition", "attachment; filename=" + Path.GetFileName( file ) );
+         httpContext.Response.TransmitFile( file );
+      }
    }
 
    /// <summary>Plain HTML for the controls that the pages draw.</summary>
@@ -237,10 +257,13 @@ namespace GeneXus.WebControls
 
    public class GXCheckbox
    {
+      public int Visible;
    }
 
-   /// <summary>The user controls drawn as plain HTML: the pagination bar and the grid's column
-   /// options (sort ascending, descending, filter text, range and selected value).</summary>
+   /// <summary>The user controls drawn as plain HTML: the pagination bar, the grid's column
+   /// options (sort ascending, descending, filter text, range, selected value and the data list
+   /// of a search text), the columns selector, a drop-down's options and the link that opens a
+   /// target in a new window.</summary>
    public class GXUserControl
    {
       readonly Dictionary<string, string> properties = new Dictionary<string, string>( StringComparer.OrdinalIgnoreCase );
@@ -268,6 +291,12 @@ namespace GeneXus.WebControls
             RenderPaginationBar( context, internalName );
          else if ( type == "dvelop.gxbootstrap.ddogridtitlesettingsm" )
             RenderColumnOptions( context, internalName );
+         else if ( type == "dvelop.gxbootstrap.ddogridcolumnsselector" )
+            RenderColumnsSelector( context, internalName );
+         else if ( type == "dvelop.gxbootstrap.ddoregular" )
+            RenderOptions( context, internalName );
+         else if ( type == "innewwindow" && Prop( "Target" ) != "" )
+            context.WriteHtmlText( "<a id=\"" + internalName + "\" href=\"" + HttpUtility.HtmlEncode( Prop( "Target" ) ) + "\" target=\"_blank\">Abrir en una ventana nueva</a>" );
          context.WriteHtmlText( "</div>" );
       }
 
@@ -296,6 +325,9 @@ namespace GeneXus.WebControls
          string[] ids = Prop( "ColumnIds" ).Split( '|' );
          string[] sort = Prop( "ColumnsSortValues" ).Split( '|' );
          string[] fixedValues = Prop( "DataListFixedValues" ).Split( '|' );
+         bool dataList = HttpContext.Current.Request.QueryString[n + "_Datalist"] == "1";
+         string listColumn = dataList ? HttpContext.Current.Request[n + "_Selectedcolumn"] : "";
+         string listText = dataList ? HttpContext.Current.Request[n + "_Filteredtext_get"] : "";
          GXCombobox columns = new GXCombobox { Name = n + "_Selectedcolumn" };
          for ( int i = 0; i < ids.Length; i++ )
          {
@@ -310,14 +342,61 @@ namespace GeneXus.WebControls
             context.WriteHtmlText( "</span> " );
          }
          context.WriteHtmlText( "<p>" );
-         GxWebStd.gx_combobox_ctrl( context, columns, "" );
+         GxWebStd.gx_combobox_ctrl( context, columns, listColumn );
          context.WriteHtmlText( " texto " );
-         GxWebStd.gx_single_line_edit( context, n + "_Filteredtext_get", "", "text" );
+         GxWebStd.gx_single_line_edit( context, n + "_Filteredtext_get", listText, "text" );
          context.WriteHtmlText( " hasta " );
          GxWebStd.gx_single_line_edit( context, n + "_Filteredtextto_get", "", "text" );
          context.WriteHtmlText( " valor " );
          GxWebStd.gx_single_line_edit( context, n + "_Selectedvalue_get", "", "text" );
          GxWebStd.gx_button_ctrl( context, n + "_Filter", clicked, "Filtrar", Q( n + "_Activeeventkey", "<#Filter#>" ) );
+         if ( Prop( "DataListProc" ) != "" )
+            GxWebStd.gx_button_ctrl( context, n + "_Datalist", "", "Lista", Q( n + "_Datalist", "1" ) );
+         context.WriteHtmlText( "</p>" );
+         if ( dataList )
+         {
+            context.WriteHtmlText( "<p id=\"" + n + "_Options\">" );
+            string[] options = DataList( context, Prop( "DataListProc" ), "DDO_" + listColumn.ToUpperInvariant(), listText );
+            for ( int i = 0; i < options.Length; i++ )
+               GxWebStd.gx_button_ctrl( context, n + "_Option" + i, clicked, options[i], Q( n + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( n + "_Selectedvalue_get", options[i] ) + "&" + Q( n + "_Selectedcolumn", listColumn ) );
+            context.WriteHtmlText( "</p>" );
+         }
+      }
+
+      /// <summary>The values that the data list procedure named by the page answers for a column
+      /// filter and a search text: execute(DDOName, SearchTxt, SearchTxtTo, out OptionsJson, ...).</summary>
+      static string[] DataList( IGxContext context, string proc, string ddoName, string searchTxt )
+      {
+         Type t = AppDomain.CurrentDomain.GetAssemblies().Select( a => a.GetType( "GeneXus.Programs." + proc, false, true ) ).First( x => x != null );
+         object[] args = new object[] { ddoName, searchTxt, "", null, null, null };
+         t.GetMethod( "execute" ).Invoke( Activator.CreateInstance( t, context ), args );
+         return JsonConvert.DeserializeObject<string[]>( (string)args[3] );
+      }
+
+      /// <summary>The columns selector: a button per column that posts the layout with that column
+      /// shown or hidden (ColumnsSelectorValues, the layout's JSON).</summary>
+      void RenderColumnsSelector( IGxContext context, string n )
+      {
+         JObject layout = JObject.Parse( Prop( "ColumnsSelectorValues" ) );
+         context.WriteHtmlText( "<p>" + HttpUtility.HtmlEncode( Prop( "Caption" ) ) + ": " );
+         int i = 0;
+         foreach ( JObject column in layout["Columns"] )
+         {
+            bool shown = (bool)column["IsVisible"];
+            column["IsVisible"] = ! shown;
+            string title = (string)column["DisplayName"];
+            GxWebStd.gx_button_ctrl( context, n + "_Column" + ++i, n + ".ONCOLUMNSCHANGED", (shown ? "[x] " : "[ ] ") + (string.IsNullOrEmpty( title ) ? (string)column["ColumnName"] : title), Q( n + "_Columnsselectorvalues", layout.ToString( Formatting.None ) ) );
+            column["IsVisible"] = shown;
+         }
+         context.WriteHtmlText( "</p>" );
+      }
+
+      /// <summary>A drop-down's options (DropDownOptionsData: key:title|...), each a button posting its key.</summary>
+      void RenderOptions( IGxContext context, string n )
+      {
+         context.WriteHtmlText( "<p>" );
+         foreach ( string o in Prop( "DropDownOptionsData" ).Split( new[] { '|' }, StringSplitOptions.RemoveEmptyEntries ) )
+            GxWebStd.gx_button_ctrl( context, n + "_" + o.Split( ':' )[0].Trim( '<', '#', '>' ), n + ".ONOPTIONCLICKED", o.Substring( o.IndexOf( ':' ) + 1 ), Q( n + "_Activeeventkey", o.Split( ':' )[0] ) );
          context.WriteHtmlText( "</p>" );
       }
    }
