@@ -40,6 +40,12 @@ namespace GeneXus.Utils
          items.RemoveAt( index - 1 );
       }
 
+      /// <summary>The values as a JSON array.</summary>
+      public string ToJSonString( bool includeState )
+      {
+         return Newtonsoft.Json.JsonConvert.SerializeObject( items );
+      }
+
       public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace )
       {
          StringBuilder sb = new StringBuilder();
