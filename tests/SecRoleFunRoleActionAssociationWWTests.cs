@@ -10,7 +10,7 @@ namespace Security.Tests
    {
       public RoleHost( )
       {
-         Db.Scalar( "INSERT INTO [SecUser]([SecUserName], [SecUserPassword]) VALUES ('ana', 'x')" );
+         Db.Scalar( "INSERT INTO [SecUser]([SecUserName], [SecUserPassword]) VALUES ('ana', @p0)", TestDb.Password( "x" ) );
          Db.Scalar( "DELETE FROM [SecFunctionalityRole] WHERE [SecRoleId] = 1 AND [SecFunctionalityId] = (SELECT [SecFunctionalityId] FROM [SecFunctionality] WHERE [SecFunctionalityKey] = 'cuotas')" );
       }
    }

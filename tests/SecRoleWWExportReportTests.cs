@@ -15,7 +15,7 @@ namespace Security.Tests
       {
          Db.Scalar( "INSERT INTO [SecRole]([SecRoleName], [SecRoleDescription], [SecRoleAsociaCorredor]) VALUES " +
                     "('Corredor', 'Corredores del portal', 1), ('Auditor', 'Revisa pólizas', 0), ('Lector', 'Solo lectura', 0), ('Supervisor', 'Supervisa corredores', 1)" );
-         Db.Scalar( "INSERT INTO [SecUser]([SecUserName], [SecUserPassword], [SecUserDescripcion], [SecUserCargaPolizas], [SecUserMail]) VALUES ('ana', 'x', 'Ana', 0, '')" );
+         Db.Scalar( "INSERT INTO [SecUser]([SecUserName], [SecUserPassword], [SecUserDescripcion], [SecUserCargaPolizas], [SecUserMail]) VALUES ('ana', @p0, 'Ana', 0, '')", TestDb.Password( "x" ) );
       }
    }
 

@@ -8,9 +8,9 @@ namespace Security.Tests
       public UsersHost( )
       {
          Db.Scalar( "INSERT INTO [SecUser]([SecUserName], [SecUserPassword], [SecUserDescripcion], [SecUserCargaPolizas], [SecUserMail], [SecUserTokenFecha]) VALUES " +
-                    "('ana', 'x', 'Perez Ana', 1, 'ana@x.test', '2026-01-10 10:00:00'), ('anabel', 'x', 'Ruiz Anabel', 0, 'anabel@y.test', '2026-02-10 18:30:00'), " +
+                    "('ana', @p0, 'Perez Ana', 1, 'ana@x.test', '2026-01-10 10:00:00'), ('anabel', 'x', 'Ruiz Anabel', 0, 'anabel@y.test', '2026-02-10 18:30:00'), " +
                     "('bob', 'x', 'Marley Bob', 0, 'bob@x.test', NULL), ('carla', 'x', 'Ana Carla', 1, 'carla@x.test', NULL), ('dario', 'x', 'Dario', 0, '', NULL), " +
-                    "('elena', 'x', 'Elena', 0, '', NULL), ('fede', 'x', 'Fede', 0, '', NULL), ('gabi', 'x', 'Gabi', 0, '', NULL), ('hugo', 'x', 'Hugo', 0, '', NULL)" );
+                    "('elena', 'x', 'Elena', 0, '', NULL), ('fede', 'x', 'Fede', 0, '', NULL), ('gabi', 'x', 'Gabi', 0, '', NULL), ('hugo', 'x', 'Hugo', 0, '', NULL)", TestDb.Password( "x" ) );
       }
    }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using GeneXus.Application;
+using GeneXus.Programs.wwpbaseobjects;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -38,6 +40,14 @@ namespace Security.Tests
       }
 
       public long Count( string sql, params object[] args ) { return Convert.ToInt64( Scalar( sql, args ) ); }
+
+      /// <summary>A password in the form that SecUser keeps it.</summary>
+      public static string Password( string password )
+      {
+         string hash;
+         new secuserpasswordhash( new GxContext() ).execute( password, "", out hash );
+         return hash;
+      }
 
       public static readonly string Root = Path.GetFullPath( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".." ) );
 

@@ -30,7 +30,7 @@ namespace Security.Tests
             Assert.Equal( "WWP_HomeTitle", db.Scalar( "SELECT [SecFunctionalityDescription] FROM [SecFunctionality] WHERE [SecFunctionalityKey] = 'Home'" ) );
             Assert.Equal( 1L, db.Count( "SELECT COUNT(*) FROM [SecObjectFunctionalities] o JOIN [SecFunctionality] f ON f.[SecFunctionalityId] = o.[SecFunctionalityId] WHERE o.[SecObjectName] = 'wwpbaseobjects.home' AND f.[SecFunctionalityKey] = 'Home'" ) );
             Assert.Equal( 51L, db.Count( "SELECT COUNT(*) FROM [SecFunctionalityRole] fr JOIN [SecRole] r ON r.[SecRoleId] = fr.[SecRoleId] WHERE r.[SecRoleName] = 'Administrator'" ) );
-            Assert.Equal( 1L, db.Count( "SELECT COUNT(*) FROM [SecUser] u JOIN [SecUserRole] ur ON ur.[SecUserId] = u.[SecUserId] WHERE u.[SecUserName] = 'Administrator' AND u.[SecUserPassword] = 'Administrator'" ) );
+            Assert.Equal( 1L, db.Count( "SELECT COUNT(*) FROM [SecUser] u JOIN [SecUserRole] ur ON ur.[SecUserId] = u.[SecUserId] WHERE u.[SecUserName] = 'Administrator' AND u.[SecUserPassword] <> 'Administrator'" ) );
          }
       }
 
@@ -90,7 +90,7 @@ namespace Security.Tests
             db.Scalar( "DELETE FROM [SecFunctionalityRole] WHERE [SecRoleId] = 2 AND [SecFunctionalityId] = 1" );
             new secgrantallaccesstoadminrole().execute( "Auditor", true, "audit" );
             Assert.Equal( 51L, db.Count( "SELECT COUNT(*) FROM [SecFunctionalityRole] WHERE [SecRoleId] = (SELECT [SecRoleId] FROM [SecRole] WHERE [SecRoleName] = 'Auditor')" ) );
-            Assert.Equal( 1L, db.Count( "SELECT COUNT(*) FROM [SecUser] u JOIN [SecUserRole] ur ON ur.[SecUserId] = u.[SecUserId] JOIN [SecRole] r ON r.[SecRoleId] = ur.[SecRoleId] WHERE u.[SecUserName] = 'audit' AND u.[SecUserPassword] = 'audit' AND r.[SecRoleName] = 'Auditor'" ) );
+            Assert.Equal( 1L, db.Count( "SELECT COUNT(*) FROM [SecUser] u JOIN [SecUserRole] ur ON ur.[SecUserId] = u.[SecUserId] JOIN [SecRole] r ON r.[SecRoleId] = ur.[SecRoleId] WHERE u.[SecUserName] = 'audit' AND u.[SecUserPassword] <> 'audit' AND r.[SecRoleName] = 'Auditor'" ) );
          }
       }
    }

@@ -196,7 +196,8 @@ namespace GeneXus.Programs.wwpbaseobjects {
             {
                context.StatusMessage( StringUtil.Format( "Creating user '%1'...", AV11SecUserName, "", "", "", "", "", "", "", ""));
                A149SecUserName = AV11SecUserName;
-               A150SecUserPassword = AV11SecUserName;
+               // The password starts as the user name, kept hashed as sign-in reads it.
+               new secuserpasswordhash(context ).execute(  AV11SecUserName,  "", out  A150SecUserPassword) ;
                // A newly created user always gets this flag set to false.
                A166SecUserCargaPolizas = false;
                /* Using cursor P002V6 */

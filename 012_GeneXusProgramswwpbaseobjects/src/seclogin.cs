@@ -50,8 +50,13 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          /* 'DoLogin' Routine */
          /* Using cursor H002K2 */
-         pr_default.execute(0, new Object[] {AV8UserName, AV9UserPassword});
+         pr_default.execute(0, new Object[] {AV8UserName});
+         GXt_char1 = "";
          if ( (pr_default.getStatus(0) != 101) )
+         {
+            new secuserpasswordhash(context ).execute(  AV9UserPassword,  H002K2_A150SecUserPassword[0], out  GXt_char1) ;
+         }
+         if ( (pr_default.getStatus(0) != 101) && ( StringUtil.StrCmp(GXt_char1, H002K2_A150SecUserPassword[0]) == 0 ) )
          {
             AV10WWPContext.gxTpr_Userid = H002K2_A141SecUserId[0];
             AV10WWPContext.gxTpr_Username = H002K2_A149SecUserName[0];
@@ -81,10 +86,11 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV10WWPContext = new SdtWWPContext(context);
          H002K2_A141SecUserId = new short[1] ;
          H002K2_A149SecUserName = new string[] {""} ;
+         H002K2_A150SecUserPassword = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new seclogin__default(),
             new Object[][] {
                 new Object[] {
-               H002K2_A141SecUserId, H002K2_A149SecUserName
+               H002K2_A141SecUserId, H002K2_A149SecUserName, H002K2_A150SecUserPassword
                }
             }
          );
@@ -97,6 +103,8 @@ namespace GeneXus.Programs.wwpbaseobjects
       private IDataStoreProvider pr_default ;
       private short[] H002K2_A141SecUserId ;
       private string[] H002K2_A149SecUserName ;
+      private string[] H002K2_A150SecUserPassword ;
+      private string GXt_char1 ;
    }
 
    public class seclogin__default : DataStoreHelperBase, IDataStoreHelper
@@ -117,11 +125,10 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
             Object[] prmH002K2;
             prmH002K2 = new Object[] {
-            new Object[] {"@AV8UserName",SqlDbType.VarChar,100,0} ,
-            new Object[] {"@AV9UserPassword",SqlDbType.VarChar,100,0}
+            new Object[] {"@AV8UserName",SqlDbType.VarChar,100,0}
             } ;
             def= new CursorDef[] {
-                new CursorDef("H002K2", "SELECT TOP 1 [SecUserId], [SecUserName] FROM [SecUser] WHERE [SecUserName] = @AV8UserName and [SecUserPassword] = @AV9UserPassword ORDER BY [SecUserId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmH002K2, 1,GxCacheFrequency.OFF,true,true )
+                new CursorDef("H002K2", "SELECT TOP 1 [SecUserId], [SecUserName], [SecUserPassword] FROM [SecUser] WHERE [SecUserName] = @AV8UserName ORDER BY [SecUserId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmH002K2, 1,GxCacheFrequency.OFF,true,true )
              };
          }
       }
@@ -135,6 +142,7 @@ namespace GeneXus.Programs.wwpbaseobjects
                case 0 :
                   ((short[]) buf[0])[0] = rslt.getShort(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
          }
       }
@@ -147,7 +155,6 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
                case 0 :
                   stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
                   return;
          }
       }
