@@ -53,7 +53,8 @@ CREATE TABLE [UserCustomizations] (
    [UserCustomizationsValue] text NOT NULL DEFAULT '',
    PRIMARY KEY ([UserCustomizationsId], [UserCustomizationsKey]));
 -- The mail service that the password-change mail goes through: the stand-in on this machine
--- (stubs/mailservice, started with port 8025 and the user name and password below).
+-- (stubs/mailservice, started with port 8025 and the user name and password below), and the
+-- address of the web application that the mailed link starts with.
 INSERT INTO [PCParametro]([PCParametroTipo], [PCParametroAtributo], [PCParametroValor]) VALUES
    ('MicrosoftGraph', 'MSG_Token_Secure', '0'),
    ('MicrosoftGraph', 'MSG_Token_Host', '127.0.0.1:8025'),
@@ -64,4 +65,5 @@ INSERT INTO [PCParametro]([PCParametroTipo], [PCParametroAtributo], [PCParametro
    ('MicrosoftGraph', 'MSG_Send_Secure', '0'),
    ('MicrosoftGraph', 'MSG_Send_Host', '127.0.0.1:8025'),
    ('MicrosoftGraph', 'MSG_Send_BaseUrl', '/v1.0/users/portal/'),
+   ('MailPassword', 'URL_BASE', 'http://127.0.0.1:8080/'),
    ('MailPassword', 'HTML_RECPASSWORD01', '<html><body><p>Para cambiar su contraseña siga este enlace:</p><p><a href="#LINKENVIO">#LINKENVIO</a></p></body></html>');

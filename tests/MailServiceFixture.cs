@@ -14,13 +14,13 @@ namespace Security.Tests
       public readonly string MailDir = Path.Combine( Path.GetTempPath(), "secmail-" + Guid.NewGuid().ToString( "N" ) );
       readonly Process process;
 
-      public MailService( )
+      public MailService( string password = "portal-mail" )
       {
          TcpListener l = new TcpListener( IPAddress.Loopback, 0 );
          l.Start();
          Port = ((IPEndPoint)l.LocalEndpoint).Port;
          l.Stop();
-         ProcessStartInfo psi = new ProcessStartInfo( "mono", "\"" + TestDb.Bin( "stubs/mailservice", "mailservice.exe" ) + "\" " + Port + " \"" + MailDir + "\" portal portal-mail" );
+         ProcessStartInfo psi = new ProcessStartInfo( "mono", "\"" + TestDb.Bin( "stubs/mailservice", "mailservice.exe" ) + "\" " + Port + " \"" + MailDir + "\" portal \"" + password + "\"" );
          psi.UseShellExecute = false;
          psi.RedirectStandardOutput = true;
          process = Process.Start( psi );

@@ -95,6 +95,13 @@ namespace Security.Tests
             db.Scalar( "UPDATE [PCParametro] SET [PCParametroValor] = 'wrong' WHERE [PCParametroAtributo] = 'MSG_Token_Password'" );
             new obtenertokengraphv2().execute( out json, out error );
             Assert.True( error );
+            using ( MailService other = new MailService( "a&b+c%d" ) )
+            {
+               other.UseIn( db );
+               db.Scalar( "UPDATE [PCParametro] SET [PCParametroValor] = 'a&b+c%d' WHERE [PCParametroAtributo] = 'MSG_Token_Password'" );
+               new obtenertokengraphv2().execute( out json, out error );
+               Assert.False( error );
+            }
          }
       }
 
@@ -113,7 +120,7 @@ namespace Security.Tests
             Assert.Equal( "Mail de cambio de contraseña enviado correctamente...", txt );
             string sent = File.ReadAllText( Assert.Single( mail.Mails() ) );
             string token = (string)db.Scalar( "SELECT [SecUserToken] FROM [SecUser] WHERE [SecUserName] = 'Administrator'" );
-            Assert.Contains( "wwpbaseobjects.secrecoverpasswordstep2.aspx?" + Uri.EscapeDataString( token ), sent );
+            Assert.Contains( "http://127.0.0.1:8080/wwpbaseobjects.secrecoverpasswordstep2.aspx?" + Uri.EscapeDataString( token ), sent );
             Assert.Contains( "{\"address\":\"admin@broker.test\"}", sent );
          }
       }

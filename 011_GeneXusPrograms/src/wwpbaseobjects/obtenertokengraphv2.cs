@@ -106,7 +106,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			GXt_char1 = AV8Datos;
 			new prcobtenerparametro(context ).execute( "MicrosoftGraph", "MSG_Token_Datos", out  GXt_char1) ;
 			AV8Datos = GXt_char1;
-			AV8Datos = AV8Datos+"&username="+StringUtil.Trim( AV14UserName)+"&password="+StringUtil.Trim( AV12PassWord);
+			AV8Datos = AV8Datos+"&username="+GXUtil.UrlEncode( StringUtil.Trim( AV14UserName))+"&password="+GXUtil.UrlEncode( StringUtil.Trim( AV12PassWord));
 			AV16HttpClient.AddHeader("Content-Type", "application/x-www-form-urlencoded;charset=UTF-8");
 			AV16HttpClient.AddString(AV8Datos);
 			AV16HttpClient.Execute("POST", "token");

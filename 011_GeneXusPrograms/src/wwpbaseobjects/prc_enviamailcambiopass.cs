@@ -163,7 +163,9 @@ namespace GeneXus.Programs.wwpbaseobjects {
                   GXt_char2 = AV12Html;
                   new GeneXus.Programs.prcobtenerparametro(context ).execute( "MailPassword", "HTML_RECPASSWORD01", out  GXt_char2) ;
                   AV12Html = GXt_char2;
-                  AV13Link = AV9HTTPRequest.BaseURL;
+                  GXt_char2 = "";
+                  new GeneXus.Programs.prcobtenerparametro(context ).execute( "MailPassword", "URL_BASE", out  GXt_char2) ;
+                  AV13Link = GXt_char2;
                   AV13Link = AV13Link + "wwpbaseobjects.secrecoverpasswordstep2.aspx?" + GXUtil.UrlEncode( StringUtil.RTrim( AV28token)) ;
                   AV12Html = StringUtil.StringReplace( AV12Html, "#LINKENVIO", AV13Link);
                   AV16To = new SdtSdtEnviarCorreo_message_toRecipientsItem(context);
@@ -193,6 +195,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             }
             else
             {
+               AV11Error = true ;
                AV17TXTError = "Error en el registro de Token" ;
             }
          }
