@@ -93,6 +93,16 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ATokenDateRangeIsWrittenOnOneRow( )
+      {
+         Browser b = Administrator();
+         b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserTokenFecha", "DDO_GRID_Filteredtext_get", "2026-01-10 10:00:00", "DDO_GRID_Filteredtextto_get", "2026-02-10" );
+         List<List<string>> rows = Export( b );
+         Assert.Equal( new[] { "Token Fecha", "10/01/26 10:00", "Hasta", "10/02/26 23:59" }, rows[1] );
+         Assert.Equal( AllTitles, rows[3] );
+      }
+
+      [Fact]
       public void AHiddenColumnLeavesTheGridAndTheWorkbookWithTitlesAndCellsAlignedAndHoldsAtTheNextSignIn( )
       {
          Browser b = Click( Administrator(), "DDO_GRIDCOLUMNSSELECTOR_Column2" );

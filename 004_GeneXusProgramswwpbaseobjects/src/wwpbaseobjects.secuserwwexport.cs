@@ -490,7 +490,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             AV13CellRow = GXt_int3;
             AV10ExcelDocument.SetDateFormat(context, 8, 5, 0, 3, "/", ":", " ");
             AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn+1, 1, 1).Date = AV65TFSecUserTokenFecha;
-            GXt_int3 = (short)(AV13CellRow);
+            GXt_int3 = (short)(AV13CellRow-1);
             // "Hasta" and the upper bound share the row of the lower bound, in columns +2 and +3.
             // The label "Token Fecha" and the lower bound are in columns +0 and +1.
             new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV10ExcelDocument, true, ref  GXt_int3, (short)(AV14FirstColumn+2), "Hasta") ;
