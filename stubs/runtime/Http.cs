@@ -1,6 +1,6 @@
 // Stand-in for the runtime's HTTP layer (GeneXus.Http, GeneXus.Http.Client, GeneXus.Http.Server)
 // and its encryption (GeneXus.Encryption): the session, an HTTP client doing real requests, the
-// request's base URL, and an AES cipher for the tokens.
+// request object, and an AES cipher for the tokens.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,18 +137,6 @@ namespace GeneXus.Http.Server
    {
       public GxHttpRequest( IGxContext context )
       {
-      }
-
-      /// <summary>The scheme, host and application path of the current request; empty outside the web.</summary>
-      public string BaseURL
-      {
-         get
-         {
-            if ( HttpContext.Current == null )
-               return "";
-            HttpRequest r = HttpContext.Current.Request;
-            return r.Url.GetLeftPart( UriPartial.Authority ) + r.ApplicationPath.TrimEnd( '/' ) + "/";
-         }
       }
    }
 }
