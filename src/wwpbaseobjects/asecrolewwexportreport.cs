@@ -72,7 +72,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV76GXV1 = 1;
          while ( AV76GXV1 <= AV12GridState.gxTpr_Filtervalues.Count )
          {
-            AV13GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV12GridState.gxTpr_Filtervalues.Item(AV76GXV1));
+            AV13GridStateFilterValue = AV12GridState.gxTpr_Filtervalues.Item(AV76GXV1);
             if ( StringUtil.StrCmp(AV13GridStateFilterValue.gxTpr_Name, "TFSECROLENAME") == 0 )
             {
                AV26TFSecRoleName = AV13GridStateFilterValue.gxTpr_Value;
@@ -93,7 +93,7 @@ namespace GeneXus.Programs.wwpbaseobjects
             {
                AV30TFSecRoleAsociaCorredor_Sel = (short)(NumberUtil.Val( AV13GridStateFilterValue.gxTpr_Value, "."));
             }
-            AV76GXV1 = (int)(AV76GXV1+1);
+            AV76GXV1 = AV76GXV1+1;
          }
       }
 
@@ -102,7 +102,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          /* 'PRINT FILTERS' Routine */
          if ( AV12GridState.gxTpr_Dynamicfilters.Count >= 1 )
          {
-            AV14GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV12GridState.gxTpr_Dynamicfilters.Item(1));
+            AV14GridStateDynamicFilter = AV12GridState.gxTpr_Dynamicfilters.Item(1);
             AV15DynamicFiltersSelector1 = AV14GridStateDynamicFilter.gxTpr_Selected;
             AV16DynamicFiltersOperator1 = AV14GridStateDynamicFilter.gxTpr_Operator;
             AV17SecRoleName1 = AV14GridStateDynamicFilter.gxTpr_Value;
@@ -110,7 +110,7 @@ namespace GeneXus.Programs.wwpbaseobjects
             if ( AV12GridState.gxTpr_Dynamicfilters.Count >= 2 )
             {
                AV18DynamicFiltersEnabled2 = true;
-               AV14GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV12GridState.gxTpr_Dynamicfilters.Item(2));
+               AV14GridStateDynamicFilter = AV12GridState.gxTpr_Dynamicfilters.Item(2);
                AV19DynamicFiltersSelector2 = AV14GridStateDynamicFilter.gxTpr_Selected;
                AV20DynamicFiltersOperator2 = AV14GridStateDynamicFilter.gxTpr_Operator;
                AV21SecRoleName2 = AV14GridStateDynamicFilter.gxTpr_Value;
@@ -118,7 +118,7 @@ namespace GeneXus.Programs.wwpbaseobjects
                if ( AV12GridState.gxTpr_Dynamicfilters.Count >= 3 )
                {
                   AV22DynamicFiltersEnabled3 = true;
-                  AV14GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV12GridState.gxTpr_Dynamicfilters.Item(3));
+                  AV14GridStateDynamicFilter = AV12GridState.gxTpr_Dynamicfilters.Item(3);
                   AV23DynamicFiltersSelector3 = AV14GridStateDynamicFilter.gxTpr_Selected;
                   AV24DynamicFiltersOperator3 = AV14GridStateDynamicFilter.gxTpr_Operator;
                   AV25SecRoleName3 = AV14GridStateDynamicFilter.gxTpr_Value;

@@ -310,52 +310,52 @@ namespace GeneXus.Programs.wwpbaseobjects
                   int i3 = 0;
                   if ( (short)parms[0] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[10]);
                   }
                   if ( (short)parms[1] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[11]);
                   }
                   if ( (short)parms[2] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[12]);
                   }
                   if ( (short)parms[3] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[13]);
                   }
                   if ( (short)parms[4] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[14]);
                   }
                   if ( (short)parms[5] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[15]);
                   }
                   if ( (short)parms[6] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[16]);
                   }
                   if ( (short)parms[7] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[17]);
                   }
                   if ( (short)parms[8] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[18]);
                   }
                   if ( (short)parms[9] == 0 )
                   {
-                     i3 = (int)(i3+1);
+                     i3 = i3+1;
                      stmt.SetParameter(i3, (String)parms[19]);
                   }
                   return;

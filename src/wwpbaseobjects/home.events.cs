@@ -90,9 +90,9 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
             /* Execute user event: Gridsdtnotificationsdatas.Load */
             E121Q2 ();
-            GRIDSDTNOTIFICATIONSDATAS_nCurrentRecord = (long)(GRIDSDTNOTIFICATIONSDATAS_nCurrentRecord+1);
-            nGXsfl_186_idx = (int)(nGXsfl_186_idx+1);
-            AV31GXV1 = (int)(AV31GXV1+1);
+            GRIDSDTNOTIFICATIONSDATAS_nCurrentRecord = GRIDSDTNOTIFICATIONSDATAS_nCurrentRecord+1;
+            nGXsfl_186_idx = nGXsfl_186_idx+1;
+            AV31GXV1 = AV31GXV1+1;
          }
          GRIDSDTNOTIFICATIONSDATAS_nEOF = (short)(((AV31GXV1 > AV7SDTNotificationsData.Count) ? 1 : 0));
       }
@@ -105,9 +105,9 @@ namespace GeneXus.Programs.wwpbaseobjects
       /// <summary>The values that the next post-back reads back.</summary>
       protected void send_integrity_footer_hashes( )
       {
-         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDSDTNOTIFICATIONSDATAS_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridsdtnotificationsdatas_Rows), 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_nEOF", StringUtil.LTrim( StringUtil.NToC( GRIDSDTNOTIFICATIONSDATAS_nEOF, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRIDSDTNOTIFICATIONSDATAS_Rows", StringUtil.LTrim( StringUtil.NToC( subGridsdtnotificationsdatas_Rows, 6, 0, ".", "")));
       }
 
       /// <summary>Draws the form: the value cards, the Task Board, Monthly Report and Sales Table panels, and the notifications.</summary>
@@ -117,10 +117,10 @@ namespace GeneXus.Programs.wwpbaseobjects
          GxWebStd.gx_form_start( context, Form.Caption, "wwpbaseobjects.home.aspx");
          GxWebStd.gx_text( context, "h1", "TEXTBLOCKTITLE", Form.Caption);
          GxWebStd.gx_messages( context);
-         WB1Q0_Card( 1, "Pólizas vigentes", StringUtil.LTrimStr( (decimal)(AV18ValueCard1), 9, 0), ucProgresscard1, Progresscard1_Percentage, Progresscard1_Caption);
-         WB1Q0_Card( 2, "Clientes", StringUtil.LTrimStr( (decimal)(AV19ValueCard2), 9, 0), ucProgresscard2, Progresscard2_Percentage, Progresscard2_Caption);
+         WB1Q0_Card( 1, "Pólizas vigentes", StringUtil.LTrimStr( AV18ValueCard1, 9, 0), ucProgresscard1, Progresscard1_Percentage, Progresscard1_Caption);
+         WB1Q0_Card( 2, "Clientes", StringUtil.LTrimStr( AV19ValueCard2, 9, 0), ucProgresscard2, Progresscard2_Percentage, Progresscard2_Caption);
          WB1Q0_Card( 3, "Primas del mes", AV20ValueCard3, ucProgresscard3, Progresscard3_Percentage, Progresscard3_Caption);
-         WB1Q0_Card( 4, "Siniestros abiertos", StringUtil.LTrimStr( (decimal)(AV21ValueCard4), 9, 0), ucProgresscard4, Progresscard4_Percentage, Progresscard4_Caption);
+         WB1Q0_Card( 4, "Siniestros abiertos", StringUtil.LTrimStr( AV21ValueCard4, 9, 0), ucProgresscard4, Progresscard4_Percentage, Progresscard4_Caption);
          WB1Q0_Panel( ucDvpanel_tablechart1, "DVPANEL_TABLECHART1", Dvpanel_tablechart1_Title);
          WB1Q0_Chart( ucUtchartdoughnut, "UTCHARTDOUGHNUT", Utchartdoughnut_Charttype, Utchartdoughnut_Title, null, AV10HomeSampleNameValueData);
          WB1Q0_Panel( ucDvpanel_tablechartprogress, "DVPANEL_TABLECHARTPROGRESS", Dvpanel_tablechartprogress_Title);
@@ -193,9 +193,9 @@ namespace GeneXus.Programs.wwpbaseobjects
          context.WriteHtmlText( "<div>");
          GxWebStd.gx_text( context, "span", "DESCRIPTIONPROGRESSBAR" + nBar, sDescription);
          context.WriteHtmlText( " ");
-         GxWebStd.gx_text( context, "span", "vVALUEPROGRESSBAR" + nBar, StringUtil.LTrimStr( (decimal)(nValue), 9, 0));
+         GxWebStd.gx_text( context, "span", "vVALUEPROGRESSBAR" + nBar, StringUtil.LTrimStr( nValue, 9, 0));
          GxWebStd.gx_text( context, "span", "SEPARATORPROGRESSBAR" + nBar, "/");
-         GxWebStd.gx_text( context, "span", "vTOTALVALUEPROGRESSBAR" + nBar, StringUtil.LTrimStr( (decimal)(nTotalValue), 9, 0));
+         GxWebStd.gx_text( context, "span", "vTOTALVALUEPROGRESSBAR" + nBar, StringUtil.LTrimStr( nTotalValue, 9, 0));
          ucProgressbar.SetProperty("Percentage", nPercentage);
          ucProgressbar.SetProperty("Caption", sCaption);
          ucProgressbar.Render(context, "progressbar", "PROGRESSBAR" + nBar, "PROGRESSBAR" + nBar + "Container");
@@ -231,7 +231,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GRIDSDTNOTIFICATIONSDATAS_nRecordCount = subGridsdtnotificationsdatas_fnc_Recordcount( );
          if ( ( GRIDSDTNOTIFICATIONSDATAS_nRecordCount >= subGridsdtnotificationsdatas_fnc_Recordsperpage( ) ) && ( GRIDSDTNOTIFICATIONSDATAS_nEOF == 0 ) )
          {
-            GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = (long)(GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage+subGridsdtnotificationsdatas_fnc_Recordsperpage( )*1);
+            GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage+subGridsdtnotificationsdatas_fnc_Recordsperpage( )*1;
          }
          else
          {
@@ -245,7 +245,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          if ( GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage >= subGridsdtnotificationsdatas_fnc_Recordsperpage( ) )
          {
-            GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = (long)(GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage-subGridsdtnotificationsdatas_fnc_Recordsperpage( )*1);
+            GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage-subGridsdtnotificationsdatas_fnc_Recordsperpage( )*1;
          }
          else
          {
@@ -262,11 +262,11 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
             if ( ((int)((GRIDSDTNOTIFICATIONSDATAS_nRecordCount) % (subGridsdtnotificationsdatas_fnc_Recordsperpage( )))) == 0 )
             {
-               GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = (long)(GRIDSDTNOTIFICATIONSDATAS_nRecordCount-subGridsdtnotificationsdatas_fnc_Recordsperpage( ));
+               GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = GRIDSDTNOTIFICATIONSDATAS_nRecordCount-subGridsdtnotificationsdatas_fnc_Recordsperpage( );
             }
             else
             {
-               GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = (long)(GRIDSDTNOTIFICATIONSDATAS_nRecordCount-((int)((GRIDSDTNOTIFICATIONSDATAS_nRecordCount) % (subGridsdtnotificationsdatas_fnc_Recordsperpage( )))));
+               GRIDSDTNOTIFICATIONSDATAS_nFirstRecordOnPage = GRIDSDTNOTIFICATIONSDATAS_nRecordCount-((int)((GRIDSDTNOTIFICATIONSDATAS_nRecordCount) % (subGridsdtnotificationsdatas_fnc_Recordsperpage( ))));
             }
          }
          else
@@ -319,7 +319,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GXt_objcol_SdtSDTNotificationsData_SDTNotificationsDataItem2 = AV7SDTNotificationsData;
          new sdtnotificationsdata(context ).execute( out  GXt_objcol_SdtSDTNotificationsData_SDTNotificationsDataItem2) ;
          AV7SDTNotificationsData = GXt_objcol_SdtSDTNotificationsData_SDTNotificationsDataItem2;
-         lblNotificationssubtitle_Caption = StringUtil.Format( lblNotificationssubtitle_Caption, StringUtil.Trim( StringUtil.Str( (decimal)(AV7SDTNotificationsData.Count), 9, 0)), "", "", "", "", "", "", "", "");
+         lblNotificationssubtitle_Caption = StringUtil.Format( lblNotificationssubtitle_Caption, StringUtil.Trim( StringUtil.Str( AV7SDTNotificationsData.Count, 9, 0)), "", "", "", "", "", "", "", "");
          GXt_objcol_SdtHomeSampleNameValueData_HomeSampleNameValueDataItem3 = AV10HomeSampleNameValueData;
          new homesamplenamevaluedata(context ).execute( out  GXt_objcol_SdtHomeSampleNameValueData_HomeSampleNameValueDataItem3) ;
          AV10HomeSampleNameValueData = GXt_objcol_SdtHomeSampleNameValueData_HomeSampleNameValueDataItem3;
@@ -328,7 +328,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       protected void E121Q2( )
       {
          /* Gridsdtnotificationsdatas_Load Routine */
-         AV33SDTNotificationsDataItem = ((SdtSDTNotificationsData_SDTNotificationsDataItem)AV7SDTNotificationsData.Item(AV31GXV1));
+         AV33SDTNotificationsDataItem = AV7SDTNotificationsData.Item(AV31GXV1);
          GridsdtnotificationsdatasRow = new GXWebRow();
          AV6NotificationIcon = StringUtil.Format( "<i class=\"%1\"></i>", AV33SDTNotificationsDataItem.gxTpr_Notificationiconclass, "", "", "", "", "", "", "", "");
          edtavNotificationicon_Format = 1;

@@ -173,7 +173,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			Form.Textcolor = 0;
 			// 0xFFFFFF packs RGB as one integer (16777215), giving a white background behind black
 			// text (Textcolor 0).
-			Form.Backcolor = (int)(0xFFFFFF) ;
+			Form.Backcolor = 0xFFFFFF ;
 			Form.Caption = "Inicio";
 			subGridsdtnotificationsdatas_Rows = 0;
 			if ( context.isSpaRequest( ) )

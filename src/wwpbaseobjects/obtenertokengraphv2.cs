@@ -301,8 +301,8 @@ namespace GeneXus.Programs
 			P004J2_n219SecUserTokenFecha = new bool[] {false} ;
 			A217SecUserKey = "";
 			A218SecUserToken = "";
-			A219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
-			GXt_dtime1 = (DateTime)(DateTime.MinValue);
+			A219SecUserTokenFecha = DateTime.MinValue;
+			GXt_dtime1 = DateTime.MinValue;
 			pr_sc3 = new DataStoreProvider(context, new prcguardartokenusuario__sc3(),
 				new Object[][] {
 				}

@@ -184,7 +184,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                   else
                   {
                      AV11Error = true ;
-                     AV17TXTError = StringUtil.Str( (decimal)(AV8HttpClient.ErrCode), 10, 2) + "-" + AV8HttpClient.ErrDescription;
+                     AV17TXTError = StringUtil.Str( AV8HttpClient.ErrCode, 10, 2) + "-" + AV8HttpClient.ErrDescription;
                   }
                }
                else

@@ -133,7 +133,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          /* 'ADDMESSAGE' Routine */
          AnyError = 1;
          AV8Message = new SdtMessages_Message(context);
-         AV8Message.gxTpr_Description = StringUtil.Format( sMsg, StringUtil.LTrimStr( (decimal)(A136SecFunctionalityId), 10, 0), StringUtil.LTrimStr( (decimal)(A139SecRoleId), 4, 0));
+         AV8Message.gxTpr_Description = StringUtil.Format( sMsg, StringUtil.LTrimStr( A136SecFunctionalityId, 10, 0), StringUtil.LTrimStr( A139SecRoleId, 4, 0));
          BcMessages.Add(AV8Message, 0);
       }
 

@@ -82,7 +82,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV14GXV1 = 1;
          while ( AV14GXV1 <= AV7SecFunctionalitiesToLoadUserCollection.Count )
          {
-            AV6SecFunctionalitiesToLoadUser = ((SdtSecFunctionalitiesToLoad)AV7SecFunctionalitiesToLoadUserCollection.Item(AV14GXV1));
+            AV6SecFunctionalitiesToLoadUser = AV7SecFunctionalitiesToLoadUserCollection.Item(AV14GXV1);
             Gxm2secfunctionalitiestoload = new SdtSecFunctionalitiesToLoad(context);
             Gxm3rootcol.Add(Gxm2secfunctionalitiestoload, 0);
             Gxm2secfunctionalitiestoload.gxTpr_Secobjectname = AV6SecFunctionalitiesToLoadUser.gxTpr_Secobjectname;
@@ -92,14 +92,14 @@ namespace GeneXus.Programs.wwpbaseobjects {
             AV15GXV2 = 1;
             while ( AV15GXV2 <= AV5SecFunctionalityKeys.Count )
             {
-               AV8SecFunctionalityKeyUser = ((SdtSecFunctionalitiesToLoad_SecFunctionalityKeysItem)AV5SecFunctionalityKeys.Item(AV15GXV2));
+               AV8SecFunctionalityKeyUser = AV5SecFunctionalityKeys.Item(AV15GXV2);
                Gxm4secfunctionalitiestoload_secfunctionalitykeys = new SdtSecFunctionalitiesToLoad_SecFunctionalityKeysItem(context);
                Gxm2secfunctionalitiestoload.gxTpr_Secfunctionalitykeys.Add(Gxm4secfunctionalitiestoload_secfunctionalitykeys, 0);
                Gxm4secfunctionalitiestoload_secfunctionalitykeys.gxTpr_Secfunctionalitykey = AV8SecFunctionalityKeyUser.gxTpr_Secfunctionalitykey;
                Gxm4secfunctionalitiestoload_secfunctionalitykeys.gxTpr_Secfunctionalitydsc = AV8SecFunctionalityKeyUser.gxTpr_Secfunctionalitydsc;
-               AV15GXV2 = (int)(AV15GXV2+1);
+               AV15GXV2 = AV15GXV2+1;
             }
-            AV14GXV1 = (int)(AV14GXV1+1);
+            AV14GXV1 = AV14GXV1+1;
          }
          this.cleanup();
       }

@@ -139,7 +139,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             if ( (pr_default.getStatus(1) == 1) )
             {
                context.Gx_err = 1;
-               Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+               Gx_emsg = context.GetMessage( "GXM_noupdate", "");
             }
             else
             {
@@ -208,7 +208,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                if ( (pr_default.getStatus(4) == 1) )
                {
                   context.Gx_err = 1;
-                  Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                  Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                }
                else
                {
@@ -280,7 +280,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                if ( (pr_default.getStatus(8) == 1) )
                {
                   context.Gx_err = 1;
-                  Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                  Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                }
                else
                {
@@ -330,7 +330,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             if ( (pr_default.getStatus(10) == 1) )
             {
                context.Gx_err = 1;
-               Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+               Gx_emsg = context.GetMessage( "GXM_noupdate", "");
             }
             else
             {

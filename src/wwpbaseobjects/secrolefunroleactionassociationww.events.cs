@@ -155,7 +155,7 @@ namespace GeneXus.Programs.wwpbaseobjects
             AV15IsAssociatedOld = StringUtil.StrToBool( cgiGet( chkavIsassociatedold_Internalname));
             /* Execute user subroutine: 'UPDATEASSOCIATIONVARIABLES' */
             S152 ();
-            nGXsfl_61_idx = (int)(nGXsfl_61_idx+1);
+            nGXsfl_61_idx = nGXsfl_61_idx+1;
          }
       }
 
@@ -237,7 +237,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          gxdynparam_Grid( 0) ;
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
          // One row more than the page holds tells whether a next page exists.
-         GXPagingTo2 = (int)(subGrid_fnc_Recordsperpage( )+1);
+         GXPagingTo2 = subGrid_fnc_Recordsperpage( )+1;
          /* Using cursor H002W2 */
          pr_default.execute(0, new Object[] {lV39SecFunctionalityDescription1, lV39SecFunctionalityDescription1, lV53SecParentFunctionalityDescription1, lV53SecParentFunctionalityDescription1, lV40SecFunctionalityKey1, lV40SecFunctionalityKey1, lV44SecFunctionalityDescription2, lV44SecFunctionalityDescription2, lV54SecParentFunctionalityDescription2, lV54SecParentFunctionalityDescription2, lV45SecFunctionalityKey2, lV45SecFunctionalityKey2, lV49SecFunctionalityDescription3, lV49SecFunctionalityDescription3, lV55SecParentFunctionalityDescription3, lV55SecParentFunctionalityDescription3, lV50SecFunctionalityKey3, lV50SecFunctionalityKey3, GXPagingFrom2, GXPagingTo2});
          while ( ( (pr_default.getStatus(0) != 101) ) && ( GRID_nCurrentRecord < subGrid_fnc_Recordsperpage( ) ) )
@@ -253,13 +253,13 @@ namespace GeneXus.Programs.wwpbaseobjects
             subsflControlProps_612( ) ;
             /* Execute user event: Grid.Load */
             E132W2 ();
-            GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
-            nGXsfl_61_idx = (int)(nGXsfl_61_idx+1);
+            GRID_nCurrentRecord = GRID_nCurrentRecord+1;
+            nGXsfl_61_idx = nGXsfl_61_idx+1;
             pr_default.readNext(0);
          }
          GRID_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
          pr_default.close(0);
-         nRC_GXsfl_61 = (int)(nGXsfl_61_idx-1);
+         nRC_GXsfl_61 = nGXsfl_61_idx-1;
       }
 
       /// <summary>The dynamic filters as the conditions of cursor H002W2 (0) or its count H002W3 (1).</summary>
@@ -307,16 +307,16 @@ namespace GeneXus.Programs.wwpbaseobjects
       /// <summary>The values that the next post-back reads back.</summary>
       protected void send_integrity_footer_hashes( )
       {
-         GxWebStd.gx_hidden_field( context, "vSECROLEID", StringUtil.LTrimStr( (decimal)(AV7SecRoleId), 4, 0));
+         GxWebStd.gx_hidden_field( context, "vSECROLEID", StringUtil.LTrimStr( AV7SecRoleId, 4, 0));
          GxWebStd.gx_hidden_field( context, "vDYNAMICFILTERSENABLED2", StringUtil.BoolToStr( AV41DynamicFiltersEnabled2));
          GxWebStd.gx_hidden_field( context, "vDYNAMICFILTERSENABLED3", StringUtil.BoolToStr( AV46DynamicFiltersEnabled3));
          GxWebStd.gx_hidden_field( context, "vORDEREDDSC", StringUtil.BoolToStr( AV36OrderedDsc));
          GxWebStd.gx_hidden_field( context, "vSECFUNCTIONALITYIDADDEDXML", AV12SecFunctionalityIdAddedXml);
          GxWebStd.gx_hidden_field( context, "vSECFUNCTIONALITYIDREMOVEDXML", AV13SecFunctionalityIdRemovedXml);
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_61", StringUtil.LTrimStr( (decimal)(nRC_GXsfl_61), 4, 0));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID_nEOF, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_61", StringUtil.LTrimStr( nRC_GXsfl_61, 4, 0));
       }
 
       /// <summary>Draws the form: the role, dynamic filters, column options, grid, pagination bar, Confirm and Cancel.</summary>
@@ -371,7 +371,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          context.WriteHtmlText( "<p>");
          GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersselector, AVDynamicFiltersSelector);
          GxWebStd.gx_button_ctrl( context, "DYNAMICFILTERSSELECTOR" + nRow, "VDYNAMICFILTERSSELECTOR" + nRow + ".CLICK", "↻", "");
-         GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersoperator, StringUtil.LTrimStr( (decimal)(AVDynamicFiltersOperator), 4, 0));
+         GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersoperator, StringUtil.LTrimStr( AVDynamicFiltersOperator, 4, 0));
          if ( edtavSecfunctionalitydescription_Visible != 0 )
          {
             GxWebStd.gx_single_line_edit( context, "vSECFUNCTIONALITYDESCRIPTION" + nRow, AVSecFunctionalityDescription, "text");
@@ -412,7 +412,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 
       protected int subGrid_fnc_Currentpage( )
       {
-         return (int)(NumberUtil.Int( (long)((decimal)(GRID_nFirstRecordOnPage) / (decimal)(subGrid_fnc_Recordsperpage( )))) + 1) ;
+         return (int)(NumberUtil.Int( (long)(GRID_nFirstRecordOnPage / (decimal)(subGrid_fnc_Recordsperpage( )))) + 1) ;
       }
 
       protected int subGrid_fnc_Pagecount( )
@@ -436,7 +436,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
          if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
          else
          {
@@ -449,7 +449,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
          }
          else
          {
@@ -465,11 +465,11 @@ namespace GeneXus.Programs.wwpbaseobjects
          {
             if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_fnc_Recordsperpage( );
             }
             else
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))));
             }
          }
          else
@@ -483,13 +483,13 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          if ( nPageNo > 0 )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         return (int)(0) ;
+         return 0 ;
       }
 
       protected void E112W2( )
@@ -573,11 +573,11 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV15IsAssociatedOld = AV14IsAssociated;
          GridRow.AddColumnProperties(chkavIsassociated, chkavIsassociated_Internalname, AV14IsAssociated);
          GxWebStd.gx_hidden_field( context, chkavIsassociatedold_Internalname, StringUtil.BoolToStr( AV15IsAssociatedOld));
-         GxWebStd.gx_hidden_field( context, edtSecFunctionalityId_Internalname, StringUtil.LTrimStr( (decimal)(A136SecFunctionalityId), 10, 0));
+         GxWebStd.gx_hidden_field( context, edtSecFunctionalityId_Internalname, StringUtil.LTrimStr( A136SecFunctionalityId, 10, 0));
          GridRow.AddColumnProperties(A138SecFunctionalityKey, "");
          GridRow.AddColumnProperties(A143SecFunctionalityDescription, "");
          GridRow.AddColumnProperties(A146SecParentFunctionalityDescription, "");
-         GridRow.AddColumnProperties(StringUtil.LTrimStr( (decimal)(A144SecFunctionalityType), 4, 0), "");
+         GridRow.AddColumnProperties(StringUtil.LTrimStr( A144SecFunctionalityType, 4, 0), "");
          GridRow.AddColumnProperties((A142SecFunctionalityActive ? "Sí" : "No"), "");
          GridContainer.AddRow(GridRow);
       }
@@ -600,7 +600,7 @@ namespace GeneXus.Programs.wwpbaseobjects
                /* Execute user subroutine: 'SHOWMESSAGES' */
                S162 ();
             }
-            AV85GXV1 = (int)(AV85GXV1+1);
+            AV85GXV1 = AV85GXV1+1;
          }
          AV87GXV3 = 1;
          while ( AV87GXV3 <= AV11SecFunctionalityIdRemoved.Count )
@@ -615,7 +615,7 @@ namespace GeneXus.Programs.wwpbaseobjects
                /* Execute user subroutine: 'SHOWMESSAGES' */
                S162 ();
             }
-            AV87GXV3 = (int)(AV87GXV3+1);
+            AV87GXV3 = AV87GXV3+1;
          }
          /* On a failure nothing is committed: the end of the request rolls back what did save, and
             the page stays with the messages and the user's changes. */
@@ -812,9 +812,9 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV90GXV6 = 1;
          while ( AV90GXV6 <= AV89GXV5.Count )
          {
-            AV20Message = ((SdtMessages_Message)AV89GXV5.Item(AV90GXV6));
+            AV20Message = AV89GXV5.Item(AV90GXV6);
             context.GX_msglist.addItem(AV20Message.gxTpr_Description);
-            AV90GXV6 = (int)(AV90GXV6+1);
+            AV90GXV6 = AV90GXV6+1;
          }
       }
 
@@ -858,7 +858,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV40SecFunctionalityKey1 = "";
          if ( AV32GridState.gxTpr_Dynamicfilters.Count >= 1 )
          {
-            AV34GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV32GridState.gxTpr_Dynamicfilters.Item(1));
+            AV34GridStateDynamicFilter = AV32GridState.gxTpr_Dynamicfilters.Item(1);
             AV37DynamicFiltersSelector1 = AV34GridStateDynamicFilter.gxTpr_Selected;
             AV38DynamicFiltersOperator1 = AV34GridStateDynamicFilter.gxTpr_Operator;
             AV39SecFunctionalityDescription1 = ((StringUtil.StrCmp(AV37DynamicFiltersSelector1, "SECFUNCTIONALITYDESCRIPTION") == 0) ? AV34GridStateDynamicFilter.gxTpr_Value : "");
@@ -868,7 +868,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          if ( AV32GridState.gxTpr_Dynamicfilters.Count >= 2 )
          {
             AV41DynamicFiltersEnabled2 = true;
-            AV34GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV32GridState.gxTpr_Dynamicfilters.Item(2));
+            AV34GridStateDynamicFilter = AV32GridState.gxTpr_Dynamicfilters.Item(2);
             AV42DynamicFiltersSelector2 = AV34GridStateDynamicFilter.gxTpr_Selected;
             AV43DynamicFiltersOperator2 = AV34GridStateDynamicFilter.gxTpr_Operator;
             AV44SecFunctionalityDescription2 = ((StringUtil.StrCmp(AV42DynamicFiltersSelector2, "SECFUNCTIONALITYDESCRIPTION") == 0) ? AV34GridStateDynamicFilter.gxTpr_Value : "");
@@ -878,7 +878,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          if ( AV32GridState.gxTpr_Dynamicfilters.Count >= 3 )
          {
             AV46DynamicFiltersEnabled3 = true;
-            AV34GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV32GridState.gxTpr_Dynamicfilters.Item(3));
+            AV34GridStateDynamicFilter = AV32GridState.gxTpr_Dynamicfilters.Item(3);
             AV47DynamicFiltersSelector3 = AV34GridStateDynamicFilter.gxTpr_Selected;
             AV48DynamicFiltersOperator3 = AV34GridStateDynamicFilter.gxTpr_Operator;
             AV49SecFunctionalityDescription3 = ((StringUtil.StrCmp(AV47DynamicFiltersSelector3, "SECFUNCTIONALITYDESCRIPTION") == 0) ? AV34GridStateDynamicFilter.gxTpr_Value : "");

@@ -213,16 +213,16 @@ namespace GeneXus.Programs.wwpbaseobjects
                   {
                      if ( (short)parms[i2] == 0 )
                      {
-                        i1 = (int)(i1+1);
+                        i1 = i1+1;
                         stmt.SetParameter(i1, (String)parms[18+i2]);
                      }
                   }
                   /* Only the page of rows, H002W2, has the paging parameters. */
                   if ( cursor == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (int)parms[36]);
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (int)parms[37]);
                   }
                   return;

@@ -260,7 +260,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          });
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
          // One row more than the page holds tells whether a next page exists.
-         GXPagingTo2 = (int)(subGrid_fnc_Recordsperpage( )+1);
+         GXPagingTo2 = subGrid_fnc_Recordsperpage( )+1;
          /* Using cursor H002T2 */
          pr_default.execute(0, new Object[] {lV115Wwpbaseobjects_secuserwwds_3_secusername1, lV115Wwpbaseobjects_secuserwwds_3_secusername1, lV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1, lV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1, lV120Wwpbaseobjects_secuserwwds_8_secusername2, lV120Wwpbaseobjects_secuserwwds_8_secusername2, lV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2, lV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2, lV125Wwpbaseobjects_secuserwwds_13_secusername3, lV125Wwpbaseobjects_secuserwwds_13_secusername3, lV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3, lV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3, lV127Wwpbaseobjects_secuserwwds_15_tfsecusername, AV128Wwpbaseobjects_secuserwwds_16_tfsecusername_sel, lV129Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion, AV130Wwpbaseobjects_secuserwwds_18_tfsecuserdescripcion_sel, lV132Wwpbaseobjects_secuserwwds_20_tfsecusermail, AV133Wwpbaseobjects_secuserwwds_21_tfsecusermail_sel, lV134Wwpbaseobjects_secuserwwds_22_tfsecuserkey, AV135Wwpbaseobjects_secuserwwds_23_tfsecuserkey_sel, lV136Wwpbaseobjects_secuserwwds_24_tfsecusertoken, AV137Wwpbaseobjects_secuserwwds_25_tfsecusertoken_sel, AV138Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha, AV139Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to, GXPagingFrom2, GXPagingTo2});
          while ( ( (pr_default.getStatus(0) != 101) ) && ( GRID_nCurrentRecord < subGrid_fnc_Recordsperpage( ) ) )
@@ -277,8 +277,8 @@ namespace GeneXus.Programs.wwpbaseobjects
             A141SecUserId = H002T2_A141SecUserId[0];
             /* Execute user event: Grid.Load */
             E292T2 ();
-            GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
-            nGXsfl_121_idx = (int)(nGXsfl_121_idx+1);
+            GRID_nCurrentRecord = GRID_nCurrentRecord+1;
+            nGXsfl_121_idx = nGXsfl_121_idx+1;
             pr_default.readNext(0);
          }
          GRID_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
@@ -346,7 +346,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GxWebStd.gx_hidden_field( context, "vTFSECUSERNAME_SEL", AV52TFSecUserName_Sel);
          GxWebStd.gx_hidden_field( context, "vTFSECUSERDESCRIPCION", AV84TFSecUserDescripcion);
          GxWebStd.gx_hidden_field( context, "vTFSECUSERDESCRIPCION_SEL", AV85TFSecUserDescripcion_Sel);
-         GxWebStd.gx_hidden_field( context, "vTFSECUSERCARGAPOLIZAS_SEL", StringUtil.LTrimStr( (decimal)(AV99TFSecUserCargaPolizas_Sel), 1, 0));
+         GxWebStd.gx_hidden_field( context, "vTFSECUSERCARGAPOLIZAS_SEL", StringUtil.LTrimStr( AV99TFSecUserCargaPolizas_Sel, 1, 0));
          GxWebStd.gx_hidden_field( context, "vTFSECUSERMAIL", AV101TFSecUserMail);
          GxWebStd.gx_hidden_field( context, "vTFSECUSERMAIL_SEL", AV102TFSecUserMail_Sel);
          GxWebStd.gx_hidden_field( context, "vTFSECUSERKEY", AV103TFSecUserKey);
@@ -355,11 +355,11 @@ namespace GeneXus.Programs.wwpbaseobjects
          GxWebStd.gx_hidden_field( context, "vTFSECUSERTOKEN_SEL", AV106TFSecUserToken_Sel);
          GxWebStd.gx_hidden_field( context, "vTFSECUSERTOKENFECHA", context.localUtil.TToC( AV107TFSecUserTokenFecha, 2));
          GxWebStd.gx_hidden_field( context, "vTFSECUSERTOKENFECHA_TO", context.localUtil.TToC( AV108TFSecUserTokenFecha_To, 2));
-         GxWebStd.gx_hidden_field( context, "vORDEREDBY", StringUtil.LTrimStr( (decimal)(AV23OrderedBy), 4, 0));
+         GxWebStd.gx_hidden_field( context, "vORDEREDBY", StringUtil.LTrimStr( AV23OrderedBy, 4, 0));
          GxWebStd.gx_hidden_field( context, "vORDEREDDSC", StringUtil.BoolToStr( AV24OrderedDsc));
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID_nEOF, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
       }
 
       /// <summary>Draws the form: title, insert button, dynamic filters, column options, grid and pagination bar.</summary>
@@ -435,7 +435,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          context.WriteHtmlText( "<p>");
          GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersselector, AVDynamicFiltersSelector);
          GxWebStd.gx_button_ctrl( context, "DYNAMICFILTERSSELECTOR" + nRow, "VDYNAMICFILTERSSELECTOR" + nRow + ".CLICK", "↻", "");
-         GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersoperator, StringUtil.LTrimStr( (decimal)(AVDynamicFiltersOperator), 4, 0));
+         GxWebStd.gx_combobox_ctrl( context, cmbavDynamicfiltersoperator, StringUtil.LTrimStr( AVDynamicFiltersOperator, 4, 0));
          if ( edtavSecusername_Visible != 0 )
          {
             GxWebStd.gx_single_line_edit( context, edtavSecusername_Internalname, AVSecUserName, "text");
@@ -849,13 +849,13 @@ namespace GeneXus.Programs.wwpbaseobjects
                new wwp_columnselector_updatecolumns(context ).execute( ref  AV81ColumnsSelectorAux, ref  AV70ColumnsSelector) ;
             }
          }
-         edtSecUserName_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
-         edtSecUserDescripcion_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
-         chkSecUserCargaPolizas.Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
-         edtSecUserMail_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
-         edtSecUserKey_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
-         edtSecUserToken_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
-         edtSecUserTokenFecha_Visible = (((SdtWWPColumnsSelector_Column)AV70ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserName_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserDescripcion_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible ? 1 : 0);
+         chkSecUserCargaPolizas.Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserMail_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserKey_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserToken_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible ? 1 : 0);
+         edtSecUserTokenFecha_Visible = (AV70ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible ? 1 : 0);
       }
 
       protected void S222( )
@@ -926,7 +926,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV143GXV1 = 1;
          while ( AV143GXV1 <= AV20GridState.gxTpr_Filtervalues.Count )
          {
-            AV21GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV20GridState.gxTpr_Filtervalues.Item(AV143GXV1));
+            AV21GridStateFilterValue = AV20GridState.gxTpr_Filtervalues.Item(AV143GXV1);
             if ( StringUtil.StrCmp(AV21GridStateFilterValue.gxTpr_Name, "TFSECUSERNAME") == 0 )
             {
                AV51TFSecUserName = AV21GridStateFilterValue.gxTpr_Value;
@@ -976,7 +976,7 @@ namespace GeneXus.Programs.wwpbaseobjects
                AV107TFSecUserTokenFecha = context.localUtil.CToT( AV21GridStateFilterValue.gxTpr_Value, 2);
                AV108TFSecUserTokenFecha_To = context.localUtil.CToT( AV21GridStateFilterValue.gxTpr_Valueto, 2);
             }
-            AV143GXV1 = (int)(AV143GXV1+1);
+            AV143GXV1 = AV143GXV1+1;
          }
          /* Execute user subroutine: 'LOADDYNFILTERSSTATE' */
          S182 ();
@@ -994,7 +994,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          AV32DynamicFiltersEnabled3 = false;
          if ( AV20GridState.gxTpr_Dynamicfilters.Count >= 1 )
          {
-            AV22GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV20GridState.gxTpr_Dynamicfilters.Item(1));
+            AV22GridStateDynamicFilter = AV20GridState.gxTpr_Dynamicfilters.Item(1);
             AV25DynamicFiltersSelector1 = AV22GridStateDynamicFilter.gxTpr_Selected;
             AV26DynamicFiltersOperator1 = AV22GridStateDynamicFilter.gxTpr_Operator;
             AV27SecUserName1 = ((StringUtil.StrCmp(AV25DynamicFiltersSelector1, "SECUSERNAME") == 0) ? AV22GridStateDynamicFilter.gxTpr_Value : "");
@@ -1010,7 +1010,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          if ( AV20GridState.gxTpr_Dynamicfilters.Count >= 2 )
          {
             AV28DynamicFiltersEnabled2 = true;
-            AV22GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV20GridState.gxTpr_Dynamicfilters.Item(2));
+            AV22GridStateDynamicFilter = AV20GridState.gxTpr_Dynamicfilters.Item(2);
             AV29DynamicFiltersSelector2 = AV22GridStateDynamicFilter.gxTpr_Selected;
             AV30DynamicFiltersOperator2 = AV22GridStateDynamicFilter.gxTpr_Operator;
             AV31SecUserName2 = ((StringUtil.StrCmp(AV29DynamicFiltersSelector2, "SECUSERNAME") == 0) ? AV22GridStateDynamicFilter.gxTpr_Value : "");
@@ -1019,7 +1019,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          if ( AV20GridState.gxTpr_Dynamicfilters.Count >= 3 )
          {
             AV32DynamicFiltersEnabled3 = true;
-            AV22GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV20GridState.gxTpr_Dynamicfilters.Item(3));
+            AV22GridStateDynamicFilter = AV20GridState.gxTpr_Dynamicfilters.Item(3);
             AV33DynamicFiltersSelector3 = AV22GridStateDynamicFilter.gxTpr_Selected;
             AV34DynamicFiltersOperator3 = AV22GridStateDynamicFilter.gxTpr_Operator;
             AV35SecUserName3 = ((StringUtil.StrCmp(AV33DynamicFiltersSelector3, "SECUSERNAME") == 0) ? AV22GridStateDynamicFilter.gxTpr_Value : "");
@@ -1040,7 +1040,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          S192( "TFSECUSERNAME_SEL", AV52TFSecUserName_Sel, "");
          S192( "TFSECUSERDESCRIPCION", AV84TFSecUserDescripcion, "");
          S192( "TFSECUSERDESCRIPCION_SEL", AV85TFSecUserDescripcion_Sel, "");
-         S192( "TFSECUSERCARGAPOLIZAS_SEL", ((AV99TFSecUserCargaPolizas_Sel==0) ? "" : StringUtil.LTrimStr( (decimal)(AV99TFSecUserCargaPolizas_Sel), 1, 0)), "");
+         S192( "TFSECUSERCARGAPOLIZAS_SEL", ((AV99TFSecUserCargaPolizas_Sel==0) ? "" : StringUtil.LTrimStr( AV99TFSecUserCargaPolizas_Sel, 1, 0)), "");
          S192( "TFSECUSERMAIL", AV101TFSecUserMail, "");
          S192( "TFSECUSERMAIL_SEL", AV102TFSecUserMail_Sel, "");
          S192( "TFSECUSERKEY", AV103TFSecUserKey, "");

@@ -120,7 +120,7 @@ using GeneXus.Base;
          A216SecUserMail = "";
          A217SecUserKey = "";
          A218SecUserToken = "";
-         A219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
+         A219SecUserTokenFecha = DateTime.MinValue;
          ucGridpaginationbar = new GXUserControl();
          lblJsdynamicfilters_Jsonclick = "";
          ucDdo_grid = new GXUserControl();
@@ -167,8 +167,8 @@ using GeneXus.Base;
          AV134Wwpbaseobjects_secuserwwds_22_tfsecuserkey = "";
          AV137Wwpbaseobjects_secuserwwds_25_tfsecusertoken_sel = "";
          AV136Wwpbaseobjects_secuserwwds_24_tfsecusertoken = "";
-         AV138Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = (DateTime)(DateTime.MinValue);
-         AV139Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = (DateTime)(DateTime.MinValue);
+         AV138Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = DateTime.MinValue;
+         AV139Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = DateTime.MinValue;
          // The row buffers are one-element arrays because each fetch fills slot 0 with the current
          // row. Each nullable column has a matching n-prefixed bool array that marks a null value,
          // so the two arrays must be added or removed together.

@@ -71,7 +71,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			}
 			// The offset is sent back as a plain integer string of up to 15 digits with no
 			// decimals, so the next request pages from the same record.
-			GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
 			// The grid is redrawn here only in full Ajax mode, with every filter, order and
 			// authorization value it needs.
 			if ( isFullAjaxMode( ) )
@@ -126,7 +126,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				// Zero or a negative page number goes to the first page.
 				GRID_nFirstRecordOnPage = 0;
 			}
-			GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
 			if ( isFullAjaxMode( ) )
 			{
 				gxgrGrid_refresh( subGrid_Rows, AV25DynamicFiltersSelector1, AV26DynamicFiltersOperator1, AV27SecUserName1, AV91SecUserDescripcion1, AV29DynamicFiltersSelector2, AV30DynamicFiltersOperator2, AV31SecUserName2, AV92SecUserDescripcion2, AV33DynamicFiltersSelector3, AV34DynamicFiltersOperator3, AV35SecUserName3, AV93SecUserDescripcion3, AV40ManageFiltersExecutionStep, AV28DynamicFiltersEnabled2, AV32DynamicFiltersEnabled3, AV70ColumnsSelector, AV51TFSecUserName, AV52TFSecUserName_Sel, AV84TFSecUserDescripcion, AV85TFSecUserDescripcion_Sel, AV99TFSecUserCargaPolizas_Sel, AV101TFSecUserMail, AV102TFSecUserMail_Sel, AV103TFSecUserKey, AV104TFSecUserKey_Sel, AV105TFSecUserToken, AV106TFSecUserToken_Sel, AV107TFSecUserTokenFecha, AV108TFSecUserTokenFecha_To, AV142Pgmname, AV23OrderedBy, AV24OrderedDsc, AV20GridState, AV37DynamicFiltersIgnoreFirst, AV36DynamicFiltersRemoving, AV17IsAuthorized_Update, AV18IsAuthorized_Delete, AV16IsAuthorized_UAAssociateRoles, AV95IsAuthorized_AsociarCorredor) ;
@@ -146,11 +146,11 @@ namespace GeneXus.Programs.wwpbaseobjects
 			// Each Enabled value is set before its AssignProp call, so the value sent to the
 			// client is the one just set.
 			edtavDisplay_Enabled = 0;
-			AssignProp("", false, edtavDisplay_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavDisplay_Enabled), 5, 0), !bGXsfl_121_Refreshing);
+			AssignProp("", false, edtavDisplay_Internalname, "Enabled", StringUtil.LTrimStr( edtavDisplay_Enabled, 5, 0), !bGXsfl_121_Refreshing);
 			edtavUpdate_Enabled = 0;
-			AssignProp("", false, edtavUpdate_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavUpdate_Enabled), 5, 0), !bGXsfl_121_Refreshing);
+			AssignProp("", false, edtavUpdate_Internalname, "Enabled", StringUtil.LTrimStr( edtavUpdate_Enabled, 5, 0), !bGXsfl_121_Refreshing);
 			edtavDelete_Enabled = 0;
-			AssignProp("", false, edtavDelete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavDelete_Enabled), 5, 0), !bGXsfl_121_Refreshing);
+			AssignProp("", false, edtavDelete_Internalname, "Enabled", StringUtil.LTrimStr( edtavDelete_Enabled, 5, 0), !bGXsfl_121_Refreshing);
 		}
 	}
 }

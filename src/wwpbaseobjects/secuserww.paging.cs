@@ -152,7 +152,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       /// </summary>
       protected int subGrid_fnc_Currentpage( )
       {
-         return (int)(NumberUtil.Int( (long)((decimal)(GRID_nFirstRecordOnPage) / (decimal)(subGrid_fnc_Recordsperpage( )))) + 1) ;
+         return (int)(NumberUtil.Int( (long)(GRID_nFirstRecordOnPage / (decimal)(subGrid_fnc_Recordsperpage( )))) + 1) ;
       }
 
       /// <summary>
@@ -192,7 +192,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GRID_nFirstRecordOnPage = 0;
          // The offset goes into a hidden field, formatted as up to 15 digits with no decimals, so
          // the next request pages from the same place.
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // The grid is refreshed here only in full AJAX mode. In other modes the refresh is left
          // to the normal request cycle.
          if ( isFullAjaxMode( ) )
@@ -204,7 +204,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          // The integrity hashes are sent on every path that changes the offset, including when no
          // refresh was sent.
          send_integrity_footer_hashes( ) ;
-         return (short)(0) ;
+         return 0 ;
       }
 
       /// <summary>
@@ -251,13 +251,13 @@ namespace GeneXus.Programs.wwpbaseobjects
          if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
          {
             // The offset is a long. The sum is cast so that a large offset does not get narrowed.
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( )*1);
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( )*1;
          }
          else
          {
             return 2 ;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // Only the next-page path also stores the new offset on GridContainer. The first-page and
          // previous-page paths write the hidden field alone.
          GridContainer.AddObjectProperty("GRID_nFirstRecordOnPage", GRID_nFirstRecordOnPage);
@@ -309,7 +309,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          // 20 at 10 per page becomes 10. Offset 5 or 0 returns 2 and changes nothing.
          if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( )*1);
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( )*1;
          }
          else
          {
@@ -319,13 +319,13 @@ namespace GeneXus.Programs.wwpbaseobjects
          }
          // The new offset is written before the refresh, so the refreshed grid and the next
          // request both see it.
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh(subGrid_Rows, AV25DynamicFiltersSelector1, AV26DynamicFiltersOperator1, AV27SecUserName1, AV91SecUserDescripcion1, AV29DynamicFiltersSelector2, AV30DynamicFiltersOperator2, AV31SecUserName2, AV92SecUserDescripcion2, AV33DynamicFiltersSelector3, AV34DynamicFiltersOperator3, AV35SecUserName3, AV93SecUserDescripcion3, AV40ManageFiltersExecutionStep, AV28DynamicFiltersEnabled2, AV32DynamicFiltersEnabled3, AV70ColumnsSelector, AV51TFSecUserName, AV52TFSecUserName_Sel, AV84TFSecUserDescripcion, AV85TFSecUserDescripcion_Sel, AV99TFSecUserCargaPolizas_Sel, AV101TFSecUserMail, AV102TFSecUserMail_Sel, AV103TFSecUserKey, AV104TFSecUserKey_Sel, AV105TFSecUserToken, AV106TFSecUserToken_Sel, AV107TFSecUserTokenFecha, AV108TFSecUserTokenFecha_To, AV142Pgmname, AV23OrderedBy, AV24OrderedDsc, AV20GridState, AV37DynamicFiltersIgnoreFirst, AV36DynamicFiltersRemoving, AV17IsAuthorized_Update, AV18IsAuthorized_Delete, AV16IsAuthorized_UAAssociateRoles, AV95IsAuthorized_AsociarCorredor) ;
          }
          send_integrity_footer_hashes( ) ;
-         return (short)(0) ;
+         return 0 ;
       }
 
    }

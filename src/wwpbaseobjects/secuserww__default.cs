@@ -635,130 +635,130 @@ namespace GeneXus.Programs.wwpbaseobjects
                   int i1 = 0;
                   if ( (short)parms[0] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[24]);
                   }
                   if ( (short)parms[1] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[25]);
                   }
                   if ( (short)parms[2] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[26]);
                   }
                   if ( (short)parms[3] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[27]);
                   }
                   if ( (short)parms[4] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[28]);
                   }
                   if ( (short)parms[5] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[29]);
                   }
                   if ( (short)parms[6] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[30]);
                   }
                   if ( (short)parms[7] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[31]);
                   }
                   if ( (short)parms[8] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[32]);
                   }
                   if ( (short)parms[9] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[33]);
                   }
                   if ( (short)parms[10] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[34]);
                   }
                   if ( (short)parms[11] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[35]);
                   }
                   if ( (short)parms[12] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[36]);
                   }
                   if ( (short)parms[13] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[37]);
                   }
                   if ( (short)parms[14] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[38]);
                   }
                   if ( (short)parms[15] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[39]);
                   }
                   if ( (short)parms[16] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[40]);
                   }
                   if ( (short)parms[17] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[41]);
                   }
                   if ( (short)parms[18] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[42]);
                   }
                   if ( (short)parms[19] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[43]);
                   }
                   if ( (short)parms[20] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[44]);
                   }
                   if ( (short)parms[21] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (String)parms[45]);
                   }
                   if ( (short)parms[22] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameterDatetime(i1, (DateTime)parms[46], true);
                   }
                   if ( (short)parms[23] == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameterDatetime(i1, (DateTime)parms[47], true);
                   }
                   /* Only the page of rows, H002T2, has the paging parameters. */
                   if ( cursor == 0 )
                   {
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (int)parms[48]);
-                     i1 = (int)(i1+1);
+                     i1 = i1+1;
                      stmt.SetParameter(i1, (int)parms[49]);
                   }
                   return;

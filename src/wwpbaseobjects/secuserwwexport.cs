@@ -175,7 +175,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV15Random = (int)(NumberUtil.Random( )*10000);
          // The file name takes a random number from 0 to 9999. Example: a random value of 0.1234
          // gives 1234, so the name is "SecUserWWExport-1234.xlsx".
-         AV11Filename = "SecUserWWExport-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV15Random), 8, 0)) + ".xlsx";
+         AV11Filename = "SecUserWWExport-" + StringUtil.Trim( StringUtil.Str( AV15Random, 8, 0)) + ".xlsx";
          AV10ExcelDocument.Open(AV11Filename);
          /* Execute user subroutine: 'CHECK ERRORS' */
          S121 ();
@@ -194,7 +194,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          {
             // The dynamic-filter collection is 1-based. Up to three entries are read, and any
             // beyond the third are ignored.
-            AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV30GridState.gxTpr_Dynamicfilters.Item(1));
+            AV31GridStateDynamicFilter = AV30GridState.gxTpr_Dynamicfilters.Item(1);
             AV18DynamicFiltersSelector1 = AV31GridStateDynamicFilter.gxTpr_Selected;
             if ( StringUtil.StrCmp(AV18DynamicFiltersSelector1, "SECUSERNAME") == 0 )
             {
@@ -203,7 +203,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                // A dynamic filter with an empty value writes no line and does not advance the row.
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV20SecUserName1)) )
                {
-                  AV13CellRow = (int)(AV13CellRow+1);
+                  AV13CellRow = AV13CellRow+1;
                   AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                   AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                   // Operator 0 is labelled "Comienza con" and 1 "Contiene". For any other operator
@@ -228,7 +228,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                AV54SecUserDescripcion1 = AV31GridStateDynamicFilter.gxTpr_Value;
                if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV54SecUserDescripcion1)) )
                {
-                  AV13CellRow = (int)(AV13CellRow+1);
+                  AV13CellRow = AV13CellRow+1;
                   AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                   AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                   if ( AV19DynamicFiltersOperator1 == 0 )
@@ -250,7 +250,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             if ( AV30GridState.gxTpr_Dynamicfilters.Count >= 2 )
             {
                AV21DynamicFiltersEnabled2 = true;
-               AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV30GridState.gxTpr_Dynamicfilters.Item(2));
+               AV31GridStateDynamicFilter = AV30GridState.gxTpr_Dynamicfilters.Item(2);
                AV22DynamicFiltersSelector2 = AV31GridStateDynamicFilter.gxTpr_Selected;
                if ( StringUtil.StrCmp(AV22DynamicFiltersSelector2, "SECUSERNAME") == 0 )
                {
@@ -258,7 +258,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                   AV24SecUserName2 = AV31GridStateDynamicFilter.gxTpr_Value;
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV24SecUserName2)) )
                   {
-                     AV13CellRow = (int)(AV13CellRow+1);
+                     AV13CellRow = AV13CellRow+1;
                      AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                      AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                      if ( AV23DynamicFiltersOperator2 == 0 )
@@ -281,7 +281,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                   AV55SecUserDescripcion2 = AV31GridStateDynamicFilter.gxTpr_Value;
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV55SecUserDescripcion2)) )
                   {
-                     AV13CellRow = (int)(AV13CellRow+1);
+                     AV13CellRow = AV13CellRow+1;
                      AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                      AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                      if ( AV23DynamicFiltersOperator2 == 0 )
@@ -303,7 +303,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                if ( AV30GridState.gxTpr_Dynamicfilters.Count >= 3 )
                {
                   AV25DynamicFiltersEnabled3 = true;
-                  AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV30GridState.gxTpr_Dynamicfilters.Item(3));
+                  AV31GridStateDynamicFilter = AV30GridState.gxTpr_Dynamicfilters.Item(3);
                   AV26DynamicFiltersSelector3 = AV31GridStateDynamicFilter.gxTpr_Selected;
                   if ( StringUtil.StrCmp(AV26DynamicFiltersSelector3, "SECUSERNAME") == 0 )
                   {
@@ -311,7 +311,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                      AV28SecUserName3 = AV31GridStateDynamicFilter.gxTpr_Value;
                      if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV28SecUserName3)) )
                      {
-                        AV13CellRow = (int)(AV13CellRow+1);
+                        AV13CellRow = AV13CellRow+1;
                         AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                         AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                         if ( AV27DynamicFiltersOperator3 == 0 )
@@ -334,7 +334,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                      AV56SecUserDescripcion3 = AV31GridStateDynamicFilter.gxTpr_Value;
                      if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV56SecUserDescripcion3)) )
                      {
-                        AV13CellRow = (int)(AV13CellRow+1);
+                        AV13CellRow = AV13CellRow+1;
                         AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Bold = 1;
                         AV10ExcelDocument.get_Cells(AV13CellRow, AV14FirstColumn, 1, 1).Color = 3;
                         if ( AV27DynamicFiltersOperator3 == 0 )
@@ -500,7 +500,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          }
          // Two rows are added after the filters. This leaves one blank row between the last filter
          // line and the column titles.
-         AV13CellRow = (int)(AV13CellRow+2);
+         AV13CellRow = AV13CellRow+2;
       }
 
       protected void S141( )
@@ -525,7 +525,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV70GXV1 = 1;
          while ( AV70GXV1 <= AV36ColumnsSelector.gxTpr_Columns.Count )
          {
-            AV58ColumnsSelector_Column = ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(AV70GXV1));
+            AV58ColumnsSelector_Column = AV36ColumnsSelector.gxTpr_Columns.Item(AV70GXV1);
             if ( AV58ColumnsSelector_Column.gxTpr_Isvisible )
             {
                // A column with a blank display name falls back to its column name as the heading
@@ -535,9 +535,9 @@ namespace GeneXus.Programs.wwpbaseobjects {
                // Only visible columns take a title cell. AV44VisibleColumnCount then holds the
                // number of columns the data rows will fill.
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Color = 11;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            AV70GXV1 = (int)(AV70GXV1+1);
+            AV70GXV1 = AV70GXV1+1;
          }
       }
 
@@ -651,7 +651,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
             A141SecUserId = P00322_A141SecUserId[0];
             // The row is advanced before anything is written. The first user therefore lands one
             // row below the column titles, which S141 wrote on the row left by S131.
-            AV13CellRow = (int)(AV13CellRow+1);
+            AV13CellRow = AV13CellRow+1;
             /* Execute user subroutine: 'CHECK NEW LINE' */
             S172 ();
             if (returnInSub)
@@ -670,57 +670,57 @@ namespace GeneXus.Programs.wwpbaseobjects {
             // Name, Descripción, Carga Pólizas, User Mail, User Key, User Token, Token Fecha. The
             // title row in S141 skips exactly the same hidden columns. That keeps each value under
             // its own heading, so any new column needs the same position in S151 and here.
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
             {
                GXt_char2 = "";
                // String values go through wwp_export_securetext before reaching a cell. The same
                // step is applied to every text value and filter value written in this export.
                new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  A149SecUserName, out  GXt_char2) ;
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = GXt_char2;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
             {
                GXt_char2 = "";
                new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  A151SecUserDescripcion, out  GXt_char2) ;
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = GXt_char2;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
             {
                // The Carga Pólizas flag is written as the text form of the boolean, not through
                // the secure-text step used for the string columns.
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = StringUtil.BoolToStr( A166SecUserCargaPolizas);
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
             {
                GXt_char2 = "";
                new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  A216SecUserMail, out  GXt_char2) ;
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = GXt_char2;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
             {
                GXt_char2 = "";
                new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  A217SecUserKey, out  GXt_char2) ;
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = GXt_char2;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
             {
                GXt_char2 = "";
                new GeneXus.Programs.wwpbaseobjects.wwp_export_securetext(context ).execute(  A218SecUserToken, out  GXt_char2) ;
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Text = GXt_char2;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
-            if ( ((SdtWWPColumnsSelector_Column)AV36ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+            if ( AV36ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
             {
                // The date format is set again before each date cell, so it applies to this cell
                // whatever format was in effect before.
                AV10ExcelDocument.SetDateFormat(context, 8, 5, 0, 3, "/", ":", " ");
                AV10ExcelDocument.get_Cells(AV13CellRow, (int)(AV14FirstColumn+AV44VisibleColumnCount), 1, 1).Date = A219SecUserTokenFecha;
-               AV44VisibleColumnCount = (long)(AV44VisibleColumnCount+1);
+               AV44VisibleColumnCount = AV44VisibleColumnCount+1;
             }
             /* Execute user subroutine: 'AFTER OUTPUT COLUMNS' */
             S182 ();
@@ -810,7 +810,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV99GXV2 = 1;
          while ( AV99GXV2 <= AV30GridState.gxTpr_Filtervalues.Count )
          {
-            AV48GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV30GridState.gxTpr_Filtervalues.Item(AV99GXV2));
+            AV48GridStateFilterValue = AV30GridState.gxTpr_Filtervalues.Item(AV99GXV2);
             // Filter names are compared exactly. An entry with any other name is skipped, so the
             // variable it would fill keeps its initial empty value.
             if ( StringUtil.StrCmp(AV48GridStateFilterValue.gxTpr_Name, "TFSECUSERNAME") == 0 )
@@ -866,7 +866,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                AV65TFSecUserTokenFecha = context.localUtil.CToT( AV48GridStateFilterValue.gxTpr_Value, 2);
                AV66TFSecUserTokenFecha_To = context.localUtil.CToT( AV48GridStateFilterValue.gxTpr_Valueto, 2);
             }
-            AV99GXV2 = (int)(AV99GXV2+1);
+            AV99GXV2 = AV99GXV2+1;
          }
       }
 
@@ -922,8 +922,8 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV61TFSecUserKey = "";
          AV64TFSecUserToken_Sel = "";
          AV63TFSecUserToken = "";
-         AV65TFSecUserTokenFecha = (DateTime)(DateTime.MinValue);
-         AV66TFSecUserTokenFecha_To = (DateTime)(DateTime.MinValue);
+         AV65TFSecUserTokenFecha = DateTime.MinValue;
+         AV66TFSecUserTokenFecha_To = DateTime.MinValue;
          AV38Session = context.GetSession();
          AV37ColumnsSelectorXML = "";
          AV36ColumnsSelector = new SdtWWPColumnsSelector(context);
@@ -947,8 +947,8 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV94Wwpbaseobjects_secuserwwds_23_tfsecuserkey_sel = "";
          AV95Wwpbaseobjects_secuserwwds_24_tfsecusertoken = "";
          AV96Wwpbaseobjects_secuserwwds_25_tfsecusertoken_sel = "";
-         AV97Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = (DateTime)(DateTime.MinValue);
-         AV98Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = (DateTime)(DateTime.MinValue);
+         AV97Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = DateTime.MinValue;
+         AV98Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = DateTime.MinValue;
          scmdbuf = "";
          lV74Wwpbaseobjects_secuserwwds_3_secusername1 = "";
          lV75Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = "";
@@ -966,7 +966,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          A216SecUserMail = "";
          A217SecUserKey = "";
          A218SecUserToken = "";
-         A219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
+         A219SecUserTokenFecha = DateTime.MinValue;
          P00322_A219SecUserTokenFecha = new DateTime[] {DateTime.MinValue} ;
          P00322_n219SecUserTokenFecha = new bool[] {false} ;
          P00322_A218SecUserToken = new string[] {""} ;

@@ -19,9 +19,9 @@ namespace GeneXus.Programs.wwpbaseobjects
 		{
 			context = new GxContext( );
 			DataStoreUtil.LoadDataStores( context);
-			dsSC3 = (IGxDataStore)(context.GetDataStore("SC3"));
-			dsSOF = (IGxDataStore)(context.GetDataStore("SOF"));
-			dsDefault = (IGxDataStore)(context.GetDataStore("Default"));
+			dsSC3 = context.GetDataStore("SC3");
+			dsSOF = context.GetDataStore("SOF");
+			dsDefault = context.GetDataStore("Default");
 			IsMain = true;
 			context.SetDefaultTheme("WorkWithPlusTheme");
 		}
@@ -30,9 +30,9 @@ namespace GeneXus.Programs.wwpbaseobjects
 		{
 			this.context = context;
 			IsMain = false;
-			dsSC3 = (IGxDataStore)(context.GetDataStore("SC3"));
-			dsSOF = (IGxDataStore)(context.GetDataStore("SOF"));
-			dsDefault = (IGxDataStore)(context.GetDataStore("Default"));
+			dsSC3 = context.GetDataStore("SC3");
+			dsSOF = context.GetDataStore("SOF");
+			dsDefault = context.GetDataStore("Default");
 		}
 
 		public void release( )
@@ -171,7 +171,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			AV62GXV1 = 1;
 			while ( AV62GXV1 <= AV29GridState.gxTpr_Filtervalues.Count )
 			{
-				AV30GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV29GridState.gxTpr_Filtervalues.Item(AV62GXV1));
+				AV30GridStateFilterValue = AV29GridState.gxTpr_Filtervalues.Item(AV62GXV1);
 				if ( StringUtil.StrCmp(AV30GridStateFilterValue.gxTpr_Name, "TFSECUSERNAME") == 0 )
 				{
 					AV12TFSecUserName = AV30GridStateFilterValue.gxTpr_Value;
@@ -221,11 +221,11 @@ namespace GeneXus.Programs.wwpbaseobjects
 					AV58TFSecUserTokenFecha = context.localUtil.CToT( AV30GridStateFilterValue.gxTpr_Value, 2);
 					AV59TFSecUserTokenFecha_To = context.localUtil.CToT( AV30GridStateFilterValue.gxTpr_Valueto, 2);
 				}
-				AV62GXV1 = (int)(AV62GXV1+1);
+				AV62GXV1 = AV62GXV1+1;
 			}
 			if ( AV29GridState.gxTpr_Dynamicfilters.Count >= 1 )
 			{
-				AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV29GridState.gxTpr_Dynamicfilters.Item(1));
+				AV31GridStateDynamicFilter = AV29GridState.gxTpr_Dynamicfilters.Item(1);
 				AV32DynamicFiltersSelector1 = AV31GridStateDynamicFilter.gxTpr_Selected;
 				if ( StringUtil.StrCmp(AV32DynamicFiltersSelector1, "SECUSERNAME") == 0 )
 				{
@@ -240,7 +240,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				if ( AV29GridState.gxTpr_Dynamicfilters.Count >= 2 )
 				{
 					AV35DynamicFiltersEnabled2 = true;
-					AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV29GridState.gxTpr_Dynamicfilters.Item(2));
+					AV31GridStateDynamicFilter = AV29GridState.gxTpr_Dynamicfilters.Item(2);
 					AV36DynamicFiltersSelector2 = AV31GridStateDynamicFilter.gxTpr_Selected;
 					if ( StringUtil.StrCmp(AV36DynamicFiltersSelector2, "SECUSERNAME") == 0 )
 					{
@@ -255,7 +255,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 					if ( AV29GridState.gxTpr_Dynamicfilters.Count >= 3 )
 					{
 						AV39DynamicFiltersEnabled3 = true;
-						AV31GridStateDynamicFilter = ((SdtWWPGridState_DynamicFilter)AV29GridState.gxTpr_Dynamicfilters.Item(3));
+						AV31GridStateDynamicFilter = AV29GridState.gxTpr_Dynamicfilters.Item(3);
 						AV40DynamicFiltersSelector3 = AV31GridStateDynamicFilter.gxTpr_Selected;
 						if ( StringUtil.StrCmp(AV40DynamicFiltersSelector3, "SECUSERNAME") == 0 )
 						{
@@ -349,7 +349,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					BRK342 = false;
 					A141SecUserId = P00342_A141SecUserId[0];
-					AV26count = (long)(AV26count+1);
+					AV26count = AV26count+1;
 					BRK342 = true;
 					pr_default.readNext(0);
 				}
@@ -357,7 +357,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					AV18Option = A149SecUserName;
 					AV19Options.Add(AV18Option, 0);
-					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV26count, "Z,ZZZ,ZZZ,ZZ9")), 0);
 				}
 				if ( AV19Options.Count == 50 )
 				{
@@ -446,7 +446,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					BRK344 = false;
 					A141SecUserId = P00343_A141SecUserId[0];
-					AV26count = (long)(AV26count+1);
+					AV26count = AV26count+1;
 					BRK344 = true;
 					pr_default.readNext(1);
 				}
@@ -454,7 +454,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					AV18Option = A151SecUserDescripcion;
 					AV19Options.Add(AV18Option, 0);
-					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV26count, "Z,ZZZ,ZZZ,ZZ9")), 0);
 				}
 				if ( AV19Options.Count == 50 )
 				{
@@ -543,7 +543,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					BRK346 = false;
 					A141SecUserId = P00344_A141SecUserId[0];
-					AV26count = (long)(AV26count+1);
+					AV26count = AV26count+1;
 					BRK346 = true;
 					pr_default.readNext(2);
 				}
@@ -551,7 +551,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					AV18Option = A216SecUserMail;
 					AV19Options.Add(AV18Option, 0);
-					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV26count, "Z,ZZZ,ZZZ,ZZ9")), 0);
 				}
 				if ( AV19Options.Count == 50 )
 				{
@@ -640,7 +640,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					BRK348 = false;
 					A141SecUserId = P00345_A141SecUserId[0];
-					AV26count = (long)(AV26count+1);
+					AV26count = AV26count+1;
 					BRK348 = true;
 					pr_default.readNext(3);
 				}
@@ -648,7 +648,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					AV18Option = A217SecUserKey;
 					AV19Options.Add(AV18Option, 0);
-					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV26count, "Z,ZZZ,ZZZ,ZZ9")), 0);
 				}
 				if ( AV19Options.Count == 50 )
 				{
@@ -737,7 +737,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					BRK3410 = false;
 					A141SecUserId = P00346_A141SecUserId[0];
-					AV26count = (long)(AV26count+1);
+					AV26count = AV26count+1;
 					BRK3410 = true;
 					pr_default.readNext(4);
 				}
@@ -745,7 +745,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 				{
 					AV18Option = A218SecUserToken;
 					AV19Options.Add(AV18Option, 0);
-					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+					AV24OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV26count, "Z,ZZZ,ZZZ,ZZ9")), 0);
 				}
 				if ( AV19Options.Count == 50 )
 				{
@@ -790,8 +790,8 @@ namespace GeneXus.Programs.wwpbaseobjects
 			AV55TFSecUserKey_Sel = "";
 			AV56TFSecUserToken = "";
 			AV57TFSecUserToken_Sel = "";
-			AV58TFSecUserTokenFecha = (DateTime)(DateTime.MinValue);
-			AV59TFSecUserTokenFecha_To = (DateTime)(DateTime.MinValue);
+			AV58TFSecUserTokenFecha = DateTime.MinValue;
+			AV59TFSecUserTokenFecha_To = DateTime.MinValue;
 			AV31GridStateDynamicFilter = new SdtWWPGridState_DynamicFilter(context);
 			AV32DynamicFiltersSelector1 = "";
 			AV34SecUserName1 = "";
@@ -821,8 +821,8 @@ namespace GeneXus.Programs.wwpbaseobjects
 			AV86Wwpbaseobjects_secuserwwds_23_tfsecuserkey_sel = "";
 			AV87Wwpbaseobjects_secuserwwds_24_tfsecusertoken = "";
 			AV88Wwpbaseobjects_secuserwwds_25_tfsecusertoken_sel = "";
-			AV89Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = (DateTime)(DateTime.MinValue);
-			AV90Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = (DateTime)(DateTime.MinValue);
+			AV89Wwpbaseobjects_secuserwwds_26_tfsecusertokenfecha = DateTime.MinValue;
+			AV90Wwpbaseobjects_secuserwwds_27_tfsecusertokenfecha_to = DateTime.MinValue;
 			scmdbuf = "";
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = "";
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = "";
@@ -840,7 +840,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			A216SecUserMail = "";
 			A217SecUserKey = "";
 			A218SecUserToken = "";
-			A219SecUserTokenFecha = (DateTime)(DateTime.MinValue);
+			A219SecUserTokenFecha = DateTime.MinValue;
 			P00342_A149SecUserName = new string[] {""} ;
 			P00342_A219SecUserTokenFecha = new DateTime[] {DateTime.MinValue} ;
 			P00342_n219SecUserTokenFecha = new bool[] {false} ;
