@@ -193,7 +193,6 @@ namespace GeneXus.Programs.wwpbaseobjects
             {
                A139SecRoleId = P00318_A139SecRoleId[0];
                A148SecRoleName = P00318_A148SecRoleName[0];
-               A148SecRoleName = P00318_A148SecRoleName[0];
                context.StatusMessage( StringUtil.Format( "Deleting functionality \'%1\' from role \'%2\'...", A138SecFunctionalityKey, A148SecRoleName, "", "", "", "", "", "", ""));
                pr_default.execute(7, new Object[] {A136SecFunctionalityId, A139SecRoleId});
                pr_default.close(7);

@@ -9,7 +9,6 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs.wwpbaseobjects
 {
-   [System.Diagnostics.CodeAnalysis.SuppressMessage("ReSharper", "RedundantNameQualifier")]
    public class secisauthbyfunctionalitykey : GXProcedure
    {
       public secisauthbyfunctionalitykey( )
@@ -61,7 +60,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          objsecisauthbyfunctionalitykey.AV8IsAuthorized = false ;
          objsecisauthbyfunctionalitykey.context.SetSubmitInitialConfig(context);
          objsecisauthbyfunctionalitykey.initialize();
-         ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objsecisauthbyfunctionalitykey);
+         ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objsecisauthbyfunctionalitykey);
          aP1_IsAuthorized=this.AV8IsAuthorized;
       }
 

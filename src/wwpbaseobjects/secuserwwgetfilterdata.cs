@@ -100,7 +100,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			}
 			catch ( Exception e )
 			{
-				GXUtil.SaveToEventLog("Upgrades for "+"Test", e);
+				GXUtil.SaveToEventLog("Upgrades for Test", e);
 				throw ;
 			}
 		}
