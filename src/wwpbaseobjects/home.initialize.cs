@@ -46,7 +46,7 @@ namespace GeneXus.Programs.wwpbaseobjects
 			edtavValuecard4_Jsonclick = "";
 			edtavValuecard4_Enabled = 1;
 			// These three columns are set to 0 again further down, and the later value is the one
-			// that holds. Edit the assignments at 54–56 to change how the grid starts.
+			// that holds. Edit those to change how the grid starts.
 			edtavSdtnotificationsdata__notificationdatetime_Enabled = -1;
 			edtavSdtnotificationsdata__notificationtitle_Enabled = -1;
 			edtavSdtnotificationsdata__notificationiconclass_Enabled = -1;

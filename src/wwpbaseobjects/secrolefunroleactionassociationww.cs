@@ -174,7 +174,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          // cursor order. The H002W arrays above are passed by reference, so rows are read from
          // those same instances after each fetch; rebuilding any of them after this point would
          // detach it.
-         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.secrolefunroleactionassociationww__default(),
+         pr_default = new DataStoreProvider(context, new secrolefunroleactionassociationww__default(),
             new Object[][] {
                 new Object[] {
                H002W2_A136SecFunctionalityId, H002W2_A146SecParentFunctionalityDescription, H002W2_A142SecFunctionalityActive, H002W2_A137SecParentFunctionalityId, H002W2_n137SecParentFunctionalityId, H002W2_A144SecFunctionalityType, H002W2_A143SecFunctionalityDescription, H002W2_A138SecFunctionalityKey
@@ -215,8 +215,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       }
 
       /// <summary>
-      /// Static, so the definitions are shared by all instances and built at most once per null
-      /// check.
+      /// Static, so the definitions are shared by all instances and built once.
       /// </summary>
       private static CursorDef[] def;
       private void cursorDefinitions( )

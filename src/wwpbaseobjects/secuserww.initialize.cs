@@ -242,9 +242,6 @@ using GeneXus.Base;
                }
             }
          );
-         // The program name is set again after the formulas header, so both assignments must hold
-         // the same value.
-         AV142Pgmname = "WWPBaseObjects.SecUserWW";
          /* GeneXus formulas. */
          AV142Pgmname = "WWPBaseObjects.SecUserWW";
          // The error code is reset so later checks see only errors from this request.

@@ -250,7 +250,6 @@ namespace GeneXus.Programs.wwpbaseobjects
          // per page move the offset from 0 to 10.
          if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
          {
-            // The offset is a long. The sum is cast so that a large offset does not get narrowed.
             GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( )*1;
          }
          else
