@@ -23,25 +23,25 @@ namespace GeneXus.WebControls
 {
    public partial class GXUserControl
    {
-      void RenderDashboardControl( IGxContext context, string type, string n )
+      void RenderDashboardControl( IGxContext context, string type, string internalName )
       {
          string E( string s ) => HttpUtility.HtmlEncode( s );
          if ( type == "panel" )
-            context.WriteHtmlText( "<h2 id=\"" + n + "_Title\">" + E( Prop( "Title" ) ) + "</h2>" );
+            context.WriteHtmlText( "<h2 id=\"" + internalName + "_Title\">" + E( Prop( "Title" ) ) + "</h2>" );
          else if ( type == "progressbar" )
-            context.WriteHtmlText( "<progress id=\"" + n + "\" max=\"100\" value=\"" + E( Prop( "Percentage" ) ) + "\"></progress> <span id=\"" + n + "_Caption\">" + E( Prop( "Caption" ) != "" ? Prop( "Caption" ) : Prop( "Percentage" ) + "%" ) + "</span>" );
+            context.WriteHtmlText( "<progress id=\"" + internalName + "\" max=\"100\" value=\"" + E( Prop( "Percentage" ) ) + "\"></progress> <span id=\"" + internalName + "_Caption\">" + E( Prop( "Caption" ) != "" ? Prop( "Caption" ) : Prop( "Percentage" ) + "%" ) + "</span>" );
          else if ( type == "chart" )
-            RenderChart( context, n );
+            RenderChart( context, internalName );
       }
 
       /// <summary>A column for each field of the data's items, titled as the axis of that name says;
       /// a row for each item.</summary>
-      void RenderChart( IGxContext context, string n )
+      void RenderChart( IGxContext context, string internalName )
       {
          JArray data = JArray.Parse( Prop( "Data" ) == "" ? "[]" : Prop( "Data" ) );
          JArray axes = JArray.Parse( Prop( "Axes" ) == "" ? "[]" : Prop( "Axes" ) );
          string[] fields = data.Count == 0 ? new string[0] : ((JObject)data[0]).Properties().Select( p => p.Name ).ToArray();
-         StringBuilder sb = new StringBuilder( "<table id=\"" + n + "\" class=\"" + HttpUtility.HtmlEncode( Prop( "ChartType" ) ) + "\" border=\"1\">" );
+         StringBuilder sb = new StringBuilder( "<table id=\"" + internalName + "\" class=\"" + HttpUtility.HtmlEncode( Prop( "ChartType" ) ) + "\" border=\"1\">" );
          if ( Prop( "Title" ) != "" )
             sb.Append( "<caption>" ).Append( HttpUtility.HtmlEncode( Prop( "Title" ) ) ).Append( "</caption>" );
          sb.Append( "<tr>" );

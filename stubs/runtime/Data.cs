@@ -129,16 +129,13 @@ namespace GeneXus.Data.NTier
    public interface IFieldGetter
    {
       short getShort( int id );
-      int getInt( int id );
       long getLong( int id );
       bool getBool( int id );
-      decimal getDecimal( int id );
       string getString( int id, int size );
       string getVarchar( int id );
       string getLongVarchar( int id );
       DateTime getGXDateTime( int id );
       DateTime getGXDateTime( int id, bool hasMilliseconds );
-      DateTime getGXDate( int id );
       bool wasNull( int id );
    }
 
@@ -367,14 +364,11 @@ namespace GeneXus.Data.NTier
          }
 
          public short getShort( int id ) { return wasNull( id ) ? (short)0 : Convert.ToInt16( Value( id ) ); }
-         public int getInt( int id ) { return wasNull( id ) ? 0 : Convert.ToInt32( Value( id ) ); }
          public long getLong( int id ) { return wasNull( id ) ? 0 : Convert.ToInt64( Value( id ) ); }
          public bool getBool( int id ) { return ! wasNull( id ) && Convert.ToBoolean( Value( id ) ); }
-         public decimal getDecimal( int id ) { return wasNull( id ) ? 0 : Convert.ToDecimal( Value( id ) ); }
          public string getString( int id, int size ) { return getVarchar( id ); }
          public string getVarchar( int id ) { return wasNull( id ) ? "" : Convert.ToString( Value( id ) ); }
          public string getLongVarchar( int id ) { return getVarchar( id ); }
-         public DateTime getGXDate( int id ) { return getGXDateTime( id, false ).Date; }
          public DateTime getGXDateTime( int id ) { return getGXDateTime( id, false ); }
 
          public DateTime getGXDateTime( int id, bool hasMilliseconds )
@@ -394,13 +388,11 @@ namespace GeneXus.Data.NTier.ADO
 
    public class CursorDef
    {
-      public readonly string Name;
       public readonly string Stmt;
       public readonly Object[] Parms;
 
       public CursorDef( string name, string stmt, bool forUpdate, int errMask, bool hold, IDataStoreHelper parent, Object[] parms, int blockSize, int cacheFrequency, bool hasNested, bool singleRow )
       {
-         Name = name;
          Stmt = stmt;
          Parms = parms;
       }
@@ -408,13 +400,11 @@ namespace GeneXus.Data.NTier.ADO
       /// <summary>A cursor whose parameters are those its statement names, in order.</summary>
       public CursorDef( string name, string stmt, bool forUpdate, int errMask, bool hold, int cacheFrequency, bool hasNested, bool singleRow )
       {
-         Name = name;
          Stmt = stmt;
       }
 
       public CursorDef( string name, string stmt, int errMask, Object[] parms )
       {
-         Name = name;
          Stmt = stmt;
          Parms = parms;
       }

@@ -4,11 +4,9 @@ namespace GeneXus.Resources { public class GXResourceManager { } }
 namespace GeneXus.Metadata { public class GxMetadata { } }
 namespace GeneXus.Reorg { public class GXReorganization { } }
 namespace GeneXus.XML { public class GXXMLReader { } }
-namespace GeneXus.Web { public class GxWebSession { } }
 namespace GeneXus.Web.Security { public class WebSecurityHelper { } }
 namespace GeneXus.Cache { public class CacheAPI { } }
 namespace GeneXus.Mail { public class GXMailMessage { } }
-namespace GeneXus.WebControls { public class GXWebControl { } }
 namespace GeneXus.Services { public class GXServices { } }
 namespace GeneXus.Cryptography { public class GXHashing { } }
 namespace GeneXus.Base { public class GXBaseObject { } }

@@ -100,7 +100,6 @@ namespace GeneXus.Office
       }
 
       public string Text { set { cell.SetCellValue( value ); } }
-      public double Number { set { cell.SetCellValue( value ); } }
       public short Bold { set { Style( value != 0, null, null, null ); } }
       public short Italic { set { Style( null, value != 0, null, null ); } }
       public int Color { set { Style( null, null, (short)(value + 7), null ); } }

@@ -168,11 +168,6 @@ namespace GeneXus.Utils
             items.Insert( index - 1, item );
       }
 
-      public void Clear( )
-      {
-         items.Clear();
-      }
-
       public IEnumerator<T> GetEnumerator( )
       {
          return items.GetEnumerator();

@@ -41,7 +41,6 @@ namespace GeneXus.Http
       protected bool isFullAjaxMode( ) { return false; }
       protected bool isPostBack( ) { return HttpContext.Current.Request.HttpMethod == "POST"; }
       protected void AssignProp( string prefix, bool isMasterPage, string control, string property, string value, bool sendAjax ) { }
-      protected void AssignAttri( string prefix, bool isMasterPage, string attribute, string value ) { }
 
       /// <summary>A posted value, unvalidated: the pages keep XML in hidden fields.</summary>
       protected string cgiGet( string name )
@@ -64,9 +63,9 @@ namespace GeneXus.Http
          context.wjLoc = url;
       }
 
-      protected string formatLink( string obj, object[] parms, string[] names )
+      protected string formatLink( string url, object[] parms, string[] names )
       {
-         return parms.Length == 0 ? obj : obj + "?" + string.Join( ",", parms );
+         return parms.Length == 0 ? url : url + "?" + string.Join( ",", parms );
       }
 
       /// <summary>The page to return to: the one that opened this page (the referrer of its first
@@ -281,11 +280,6 @@ namespace GeneXus.WebControls
       {
          Items.Add( new KeyValuePair<string, string>( value, description ) );
       }
-
-      public void removeAllItems( )
-      {
-         Items.Clear();
-      }
    }
 
    public class GXCheckbox
@@ -336,45 +330,45 @@ namespace GeneXus.WebControls
          context.WriteHtmlText( "</div>" );
       }
 
-      void RenderPaginationBar( IGxContext context, string n )
+      void RenderPaginationBar( IGxContext context, string internalName )
       {
          long page = (long)NumberUtil.Val( Prop( "CurrentPage" ), "." );
          long count = (long)NumberUtil.Val( Prop( "PageCount" ), "." );
-         string changePage = n + ".CHANGEPAGE";
-         string sel = n + "_Selectedpage";
-         GxWebStd.gx_button_ctrl( context, n + "_First", changePage, "|<", Q( sel, "First" ) );
-         GxWebStd.gx_button_ctrl( context, n + "_Previous", changePage, "<", Q( sel, "Previous" ) );
+         string changePage = internalName + ".CHANGEPAGE";
+         string sel = internalName + "_Selectedpage";
+         GxWebStd.gx_button_ctrl( context, internalName + "_First", changePage, "|<", Q( sel, "First" ) );
+         GxWebStd.gx_button_ctrl( context, internalName + "_Previous", changePage, "<", Q( sel, "Previous" ) );
          for ( long p = 1; p <= count; p++ )
-            GxWebStd.gx_button_ctrl( context, n + "_Page" + p, changePage, p == page ? "[" + p + "]" : p.ToString(), Q( sel, p.ToString() ) );
-         GxWebStd.gx_button_ctrl( context, n + "_Next", changePage, ">", Q( sel, "Next" ) );
-         GxWebStd.gx_button_ctrl( context, n + "_Last", changePage, ">|", Q( sel, "Last" ) );
-         GXCombobox rows = new GXCombobox { Name = n + "_Rowsperpageselectedvalue" };
+            GxWebStd.gx_button_ctrl( context, internalName + "_Page" + p, changePage, p == page ? "[" + p + "]" : p.ToString(), Q( sel, p.ToString() ) );
+         GxWebStd.gx_button_ctrl( context, internalName + "_Next", changePage, ">", Q( sel, "Next" ) );
+         GxWebStd.gx_button_ctrl( context, internalName + "_Last", changePage, ">|", Q( sel, "Last" ) );
+         GXCombobox rows = new GXCombobox { Name = internalName + "_Rowsperpageselectedvalue" };
          foreach ( string o in Prop( "RowsPerPageOptions" ).Split( new[] { ',' }, StringSplitOptions.RemoveEmptyEntries ) )
             rows.addItem( o.Split( ':' )[0], o.Split( ':' ).Last(), 0 );
          GxWebStd.gx_combobox_ctrl( context, rows, Prop( "RowsPerPageSelectedValue" ) );
-         GxWebStd.gx_button_ctrl( context, n + "_Rowsperpage", n + ".CHANGEROWSPERPAGE", Prop( "RowsPerPageCaption" ), "" );
+         GxWebStd.gx_button_ctrl( context, internalName + "_Rowsperpage", internalName + ".CHANGEROWSPERPAGE", Prop( "RowsPerPageCaption" ), "" );
       }
 
-      void RenderColumnOptions( IGxContext context, string n )
+      void RenderColumnOptions( IGxContext context, string internalName )
       {
-         string clicked = n + ".ONOPTIONCLICKED";
+         string clicked = internalName + ".ONOPTIONCLICKED";
          string[] ids = Prop( "ColumnIds" ).Split( '|' );
          string[] sort = Prop( "ColumnsSortValues" ).Split( '|' );
          string[] fixedValues = Prop( "DataListFixedValues" ).Split( '|' );
-         bool dataList = HttpContext.Current.Request.QueryString[n + "_Datalist"] == "1";
-         string listColumn = dataList ? HttpContext.Current.Request[n + "_Selectedcolumn"] : "";
-         string listText = dataList ? HttpContext.Current.Request[n + "_Filteredtext_get"] : "";
-         GXCombobox columns = new GXCombobox { Name = n + "_Selectedcolumn" };
+         bool dataList = HttpContext.Current.Request.QueryString[internalName + "_Datalist"] == "1";
+         string listColumn = dataList ? HttpContext.Current.Request[internalName + "_Selectedcolumn"] : "";
+         string listText = dataList ? HttpContext.Current.Request[internalName + "_Filteredtext_get"] : "";
+         GXCombobox columns = new GXCombobox { Name = internalName + "_Selectedcolumn" };
          for ( int i = 0; i < ids.Length; i++ )
          {
             string column = ids[i].Split( ':' ).Last();
             columns.addItem( column, column, 0 );
             context.WriteHtmlText( "<span>" + HttpUtility.HtmlEncode( column ) + " " );
-            GxWebStd.gx_button_ctrl( context, n + "_" + column + "_Asc", clicked, "^", Q( n + "_Activeeventkey", "<#OrderASC#>" ) + "&" + Q( n + "_Selectedvalue_get", sort[i] ) + "&" + Q( n + "_Selectedcolumn", column ) );
-            GxWebStd.gx_button_ctrl( context, n + "_" + column + "_Dsc", clicked, "v", Q( n + "_Activeeventkey", "<#OrderDSC#>" ) + "&" + Q( n + "_Selectedvalue_get", sort[i] ) + "&" + Q( n + "_Selectedcolumn", column ) );
+            GxWebStd.gx_button_ctrl( context, internalName + "_" + column + "_Asc", clicked, "^", Q( internalName + "_Activeeventkey", "<#OrderASC#>" ) + "&" + Q( internalName + "_Selectedvalue_get", sort[i] ) + "&" + Q( internalName + "_Selectedcolumn", column ) );
+            GxWebStd.gx_button_ctrl( context, internalName + "_" + column + "_Dsc", clicked, "v", Q( internalName + "_Activeeventkey", "<#OrderDSC#>" ) + "&" + Q( internalName + "_Selectedvalue_get", sort[i] ) + "&" + Q( internalName + "_Selectedcolumn", column ) );
             if ( i < fixedValues.Length && fixedValues[i] != "" )
                foreach ( string v in fixedValues[i].Split( ',' ) )
-                  GxWebStd.gx_button_ctrl( context, n + "_" + column + "_" + v.Split( ':' )[0], clicked, v.Split( ':' ).Last(), Q( n + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( n + "_Selectedvalue_get", v.Split( ':' )[0] ) + "&" + Q( n + "_Selectedcolumn", column ) );
+                  GxWebStd.gx_button_ctrl( context, internalName + "_" + column + "_" + v.Split( ':' )[0], clicked, v.Split( ':' ).Last(), Q( internalName + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( internalName + "_Selectedvalue_get", v.Split( ':' )[0] ) + "&" + Q( internalName + "_Selectedcolumn", column ) );
             context.WriteHtmlText( "</span> " );
          }
          if ( Prop( "IncludeFilter" ) == "F" )
@@ -382,21 +376,21 @@ namespace GeneXus.WebControls
          context.WriteHtmlText( "<p>" );
          GxWebStd.gx_combobox_ctrl( context, columns, listColumn );
          context.WriteHtmlText( " texto " );
-         GxWebStd.gx_single_line_edit( context, n + "_Filteredtext_get", listText, "text" );
+         GxWebStd.gx_single_line_edit( context, internalName + "_Filteredtext_get", listText, "text" );
          context.WriteHtmlText( " hasta " );
-         GxWebStd.gx_single_line_edit( context, n + "_Filteredtextto_get", "", "text" );
+         GxWebStd.gx_single_line_edit( context, internalName + "_Filteredtextto_get", "", "text" );
          context.WriteHtmlText( " valor " );
-         GxWebStd.gx_single_line_edit( context, n + "_Selectedvalue_get", "", "text" );
-         GxWebStd.gx_button_ctrl( context, n + "_Filter", clicked, "Filtrar", Q( n + "_Activeeventkey", "<#Filter#>" ) );
+         GxWebStd.gx_single_line_edit( context, internalName + "_Selectedvalue_get", "", "text" );
+         GxWebStd.gx_button_ctrl( context, internalName + "_Filter", clicked, "Filtrar", Q( internalName + "_Activeeventkey", "<#Filter#>" ) );
          if ( Prop( "DataListProc" ) != "" )
-            GxWebStd.gx_button_ctrl( context, n + "_Datalist", "", "Lista", Q( n + "_Datalist", "1" ) );
+            GxWebStd.gx_button_ctrl( context, internalName + "_Datalist", "", "Lista", Q( internalName + "_Datalist", "1" ) );
          context.WriteHtmlText( "</p>" );
          if ( dataList )
          {
-            context.WriteHtmlText( "<p id=\"" + n + "_Options\">" );
+            context.WriteHtmlText( "<p id=\"" + internalName + "_Options\">" );
             string[] options = DataList( context, Prop( "DataListProc" ), "DDO_" + listColumn.ToUpperInvariant(), listText );
             for ( int i = 0; i < options.Length; i++ )
-               GxWebStd.gx_button_ctrl( context, n + "_Option" + i, clicked, options[i], Q( n + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( n + "_Selectedvalue_get", options[i] ) + "&" + Q( n + "_Selectedcolumn", listColumn ) );
+               GxWebStd.gx_button_ctrl( context, internalName + "_Option" + i, clicked, options[i], Q( internalName + "_Activeeventkey", "<#Filter#>" ) + "&" + Q( internalName + "_Selectedvalue_get", options[i] ) + "&" + Q( internalName + "_Selectedcolumn", listColumn ) );
             context.WriteHtmlText( "</p>" );
          }
       }
@@ -413,7 +407,7 @@ namespace GeneXus.WebControls
 
       /// <summary>The columns selector: a button per column that posts the layout with that column
       /// shown or hidden (ColumnsSelectorValues, the layout's JSON).</summary>
-      void RenderColumnsSelector( IGxContext context, string n )
+      void RenderColumnsSelector( IGxContext context, string internalName )
       {
          JObject layout = JObject.Parse( Prop( "ColumnsSelectorValues" ) );
          context.WriteHtmlText( "<p>" + HttpUtility.HtmlEncode( Prop( "Caption" ) ) + ": " );
@@ -423,18 +417,18 @@ namespace GeneXus.WebControls
             bool shown = (bool)column["IsVisible"];
             column["IsVisible"] = ! shown;
             string title = (string)column["DisplayName"];
-            GxWebStd.gx_button_ctrl( context, n + "_Column" + ++i, n + ".ONCOLUMNSCHANGED", (shown ? "[x] " : "[ ] ") + (string.IsNullOrEmpty( title ) ? (string)column["ColumnName"] : title), Q( n + "_Columnsselectorvalues", layout.ToString( Formatting.None ) ) );
+            GxWebStd.gx_button_ctrl( context, internalName + "_Column" + ++i, internalName + ".ONCOLUMNSCHANGED", (shown ? "[x] " : "[ ] ") + (string.IsNullOrEmpty( title ) ? (string)column["ColumnName"] : title), Q( internalName + "_Columnsselectorvalues", layout.ToString( Formatting.None ) ) );
             column["IsVisible"] = shown;
          }
          context.WriteHtmlText( "</p>" );
       }
 
       /// <summary>A drop-down's options (DropDownOptionsData: key:title|...), each a button posting its key.</summary>
-      void RenderOptions( IGxContext context, string n )
+      void RenderOptions( IGxContext context, string internalName )
       {
          context.WriteHtmlText( "<p>" );
          foreach ( string o in Prop( "DropDownOptionsData" ).Split( new[] { '|' }, StringSplitOptions.RemoveEmptyEntries ) )
-            GxWebStd.gx_button_ctrl( context, n + "_" + o.Split( ':' )[0].Trim( '<', '#', '>' ), n + ".ONOPTIONCLICKED", o.Substring( o.IndexOf( ':' ) + 1 ), Q( n + "_Activeeventkey", o.Split( ':' )[0] ) );
+            GxWebStd.gx_button_ctrl( context, internalName + "_" + o.Split( ':' )[0].Trim( '<', '#', '>' ), internalName + ".ONOPTIONCLICKED", o.Substring( o.IndexOf( ':' ) + 1 ), Q( internalName + "_Activeeventkey", o.Split( ':' )[0] ) );
          context.WriteHtmlText( "</p>" );
       }
    }
