@@ -32,7 +32,7 @@ namespace Security.Tests
          return b.Get( Page );
       }
 
-      static void Names( Browser b, params string[] names )
+      static void AssertNames( Browser b, params string[] names )
       {
          Assert.Equal( new List<string>( names ), b.Names() );
       }
@@ -41,7 +41,7 @@ namespace Security.Tests
       public void ListsTheUsersWithTheActionsTheGrantsAllow( )
       {
          Browser b = Administrator();
-         Names( b, "Administrator", "ana", "anabel", "bob", "carla", "dario", "elena", "fede", "gabi", "hugo" );
+         AssertNames( b, "Administrator", "ana", "anabel", "bob", "carla", "dario", "elena", "fede", "gabi", "hugo" );
          Assert.Contains( "href=\"wwpbaseobjects.secuser.aspx?UPD,2\"", b.Html );
          Assert.Contains( "href=\"wwpbaseobjects.secuser.aspx?DLT,2\"", b.Html );
          Assert.Contains( "href=\"wwpbaseobjects.secusersecuserroleassociation.aspx?2\"", b.Html );
@@ -53,49 +53,49 @@ namespace Security.Tests
       public void DynamicFiltersStartWithOrContainAndCombineRows( )
       {
          Browser b = Administrator();
-         Names( b.Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "0", "vSECUSERNAME1", "ana" ), "ana", "anabel" );
-         Names( b.Post( Page, "VDYNAMICFILTERSSELECTOR1.CLICK", "vDYNAMICFILTERSSELECTOR1", "SECUSERDESCRIPCION" ).Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "0", "vSECUSERDESCRIPCION1", "ana" ), "carla" );
-         Names( b.Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "1", "vSECUSERDESCRIPCION1", "ana" ), "ana", "anabel", "carla" );
+         AssertNames( b.Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "0", "vSECUSERNAME1", "ana" ), "ana", "anabel" );
+         AssertNames( b.Post( Page, "VDYNAMICFILTERSSELECTOR1.CLICK", "vDYNAMICFILTERSSELECTOR1", "SECUSERDESCRIPCION" ).Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "0", "vSECUSERDESCRIPCION1", "ana" ), "carla" );
+         AssertNames( b.Post( Page, "REFRESH", "vDYNAMICFILTERSOPERATOR1", "1", "vSECUSERDESCRIPCION1", "ana" ), "ana", "anabel", "carla" );
          b.Post( Page, "'ADDDYNAMICFILTERS1'" ).Post( Page, "REFRESH", "vDYNAMICFILTERSSELECTOR2", "SECUSERNAME", "vDYNAMICFILTERSOPERATOR2", "1", "vSECUSERNAME2", "rla" );
-         Names( b, "carla" );
-         Names( b.Post( Page, "'REMOVEDYNAMICFILTERS1'" ), "carla" );
-         Names( b.Post( Page, "'REMOVEDYNAMICFILTERS1'" ), "Administrator", "ana", "anabel", "bob", "carla", "dario", "elena", "fede", "gabi", "hugo" );
+         AssertNames( b, "carla" );
+         AssertNames( b.Post( Page, "'REMOVEDYNAMICFILTERS1'" ), "carla" );
+         AssertNames( b.Post( Page, "'REMOVEDYNAMICFILTERS1'" ), "Administrator", "ana", "anabel", "bob", "carla", "dario", "elena", "fede", "gabi", "hugo" );
       }
 
       [Fact]
       public void ColumnFiltersSelectedValueCheckboxAndDateRange( )
       {
          Browser b = Administrator();
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserName", "DDO_GRID_Filteredtext_get", "b", "DDO_GRID_Selectedvalue_get", "" ), "bob" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserName", "DDO_GRID_Filteredtext_get", "b", "DDO_GRID_Selectedvalue_get", "ana" ), "ana" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserName", "DDO_GRID_Filteredtext_get", "b", "DDO_GRID_Selectedvalue_get", "" ), "bob" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserName", "DDO_GRID_Filteredtext_get", "b", "DDO_GRID_Selectedvalue_get", "ana" ), "ana" );
          b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserName", "DDO_GRID_Filteredtext_get", "", "DDO_GRID_Selectedvalue_get", "" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserCargaPolizas", "DDO_GRID_Selectedvalue_get", "1" ), "ana", "carla" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserCargaPolizas", "DDO_GRID_Selectedvalue_get", "1" ), "ana", "carla" );
          Assert.Equal( 8, b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserCargaPolizas", "DDO_GRID_Selectedvalue_get", "2" ).Names().Count );
          b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserCargaPolizas", "DDO_GRID_Selectedvalue_get", "0" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserTokenFecha", "DDO_GRID_Filteredtext_get", "2026-01-10 10:00:00", "DDO_GRID_Filteredtextto_get", "2026-02-10" ), "ana", "anabel" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserTokenFecha", "DDO_GRID_Filteredtext_get", "2026-01-10 10:00:01", "DDO_GRID_Filteredtextto_get", "" ), "anabel" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserTokenFecha", "DDO_GRID_Filteredtext_get", "2026-01-10 10:00:00", "DDO_GRID_Filteredtextto_get", "2026-02-10" ), "ana", "anabel" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#Filter#>", "DDO_GRID_Selectedcolumn", "SecUserTokenFecha", "DDO_GRID_Filteredtext_get", "2026-01-10 10:00:01", "DDO_GRID_Filteredtextto_get", "" ), "anabel" );
       }
 
       [Fact]
       public void SortByAColumnAndReverseIt( )
       {
          Browser b = Administrator();
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderASC#>", "DDO_GRID_Selectedvalue_get", "2", "DDO_GRID_Selectedcolumn", "SecUserDescripcion" ), "Administrator", "carla", "dario", "elena", "fede", "gabi", "hugo", "bob", "ana", "anabel" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "2", "DDO_GRID_Selectedcolumn", "SecUserDescripcion" ), "anabel", "ana", "bob", "hugo", "gabi", "fede", "elena", "dario", "carla", "Administrator" );
-         Names( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "1", "DDO_GRID_Selectedcolumn", "SecUserName" ), "hugo", "gabi", "fede", "elena", "dario", "carla", "bob", "anabel", "ana", "Administrator" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderASC#>", "DDO_GRID_Selectedvalue_get", "2", "DDO_GRID_Selectedcolumn", "SecUserDescripcion" ), "Administrator", "carla", "dario", "elena", "fede", "gabi", "hugo", "bob", "ana", "anabel" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "2", "DDO_GRID_Selectedcolumn", "SecUserDescripcion" ), "anabel", "ana", "bob", "hugo", "gabi", "fede", "elena", "dario", "carla", "Administrator" );
+         AssertNames( b.Post( Page, Option, "DDO_GRID_Activeeventkey", "<#OrderDSC#>", "DDO_GRID_Selectedvalue_get", "1", "DDO_GRID_Selectedcolumn", "SecUserName" ), "hugo", "gabi", "fede", "elena", "dario", "carla", "bob", "anabel", "ana", "Administrator" );
       }
 
       [Fact]
       public void PagesMoveThroughTheRowsAndTheLastPageFollowsTheCount( )
       {
          Browser b = Administrator();
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE", "GRIDPAGINATIONBAR_Rowsperpageselectedvalue", "4" ), "Administrator", "ana", "anabel", "bob" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Next" ), "carla", "dario", "elena", "fede" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Last" ), "gabi", "hugo" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Previous" ), "carla", "dario", "elena", "fede" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "First" ), "Administrator", "ana", "anabel", "bob" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "3" ), "gabi", "hugo" );
-         Names( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE", "GRIDPAGINATIONBAR_Rowsperpageselectedvalue", "5" ).Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Last" ), "dario", "elena", "fede", "gabi", "hugo" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE", "GRIDPAGINATIONBAR_Rowsperpageselectedvalue", "4" ), "Administrator", "ana", "anabel", "bob" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Next" ), "carla", "dario", "elena", "fede" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Last" ), "gabi", "hugo" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Previous" ), "carla", "dario", "elena", "fede" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "First" ), "Administrator", "ana", "anabel", "bob" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "3" ), "gabi", "hugo" );
+         AssertNames( b.Post( Page, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE", "GRIDPAGINATIONBAR_Rowsperpageselectedvalue", "5" ).Post( Page, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_Selectedpage", "Last" ), "dario", "elena", "fede", "gabi", "hugo" );
       }
 
       [Fact]
