@@ -32,7 +32,7 @@ namespace GeneXus.Programs.wwpbaseobjects
       void executePrivate( )
       {
          GXt_boolean1 = AV8IsAuthorized;
-         new GeneXus.Programs.wwpbaseobjects.secisauthbyfunctionalitykey(context ).execute( "WWSecRole", out  GXt_boolean1) ;
+         new secisauthbyfunctionalitykey(context ).execute( "WWSecRole", out  GXt_boolean1) ;
          AV8IsAuthorized = GXt_boolean1;
          if ( ! ( AV8IsAuthorized )  )
          {
@@ -61,7 +61,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          /* 'LOAD GRID STATE' Routine */
          if ( StringUtil.StrCmp(AV9Session.Get("WWPBaseObjects.SecRoleWWGridState"), "") == 0 )
          {
-            AV12GridState.FromXml(new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp( "WWPBaseObjects.SecRoleWWGridState"), null, "WWPGridState", "PortalCorredores");
+            AV12GridState.FromXml(new loadgridstate(context).executeUdp( "WWPBaseObjects.SecRoleWWGridState"), null, "WWPGridState", "PortalCorredores");
          }
          else
          {
@@ -283,7 +283,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          P002Z2_A147SecRoleDescription = new string[] {""} ;
          P002Z2_A148SecRoleName = new string[] {""} ;
          P002Z2_A139SecRoleId = new short[1] ;
-         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.asecrolewwexportreport__default(),
+         pr_default = new DataStoreProvider(context, new asecrolewwexportreport__default(),
             new Object[][] {
                 new Object[] {
                P002Z2_A162SecRoleAsociaCorredor, P002Z2_n162SecRoleAsociaCorredor, P002Z2_A147SecRoleDescription, P002Z2_A148SecRoleName, P002Z2_A139SecRoleId
