@@ -100,17 +100,10 @@ namespace GeneXus.Programs.wwpbaseobjects
          // pattern. For example, "ana   " becomes "ana%". Without the trim, the pattern would
          // demand the padding spaces as well.
          lV115Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV115Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-         // The line above already produced the same value, so this one leaves it unchanged.
-         lV115Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV115Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-         lV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
          lV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV116Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
          lV120Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV120Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-         lV120Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV120Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-         lV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
          lV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV121Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
          lV125Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV125Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-         lV125Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV125Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-         lV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
          lV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV126Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
          // Column text filters get the same trim and "%" treatment. Their _sel partners go to
          // execute as they are, with no wildcard added.

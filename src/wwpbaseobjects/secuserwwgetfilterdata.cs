@@ -312,16 +312,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			                                     }
 			});
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV78Wwpbaseobjects_secuserwwds_15_tfsecusername = StringUtil.Concat( StringUtil.RTrim( AV78Wwpbaseobjects_secuserwwds_15_tfsecusername), "%", "");
 			lV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion = StringUtil.Concat( StringUtil.RTrim( AV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion), "%", "");
@@ -409,16 +403,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			                                     }
 			});
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV78Wwpbaseobjects_secuserwwds_15_tfsecusername = StringUtil.Concat( StringUtil.RTrim( AV78Wwpbaseobjects_secuserwwds_15_tfsecusername), "%", "");
 			lV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion = StringUtil.Concat( StringUtil.RTrim( AV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion), "%", "");
@@ -506,16 +494,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			                                     }
 			});
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV78Wwpbaseobjects_secuserwwds_15_tfsecusername = StringUtil.Concat( StringUtil.RTrim( AV78Wwpbaseobjects_secuserwwds_15_tfsecusername), "%", "");
 			lV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion = StringUtil.Concat( StringUtil.RTrim( AV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion), "%", "");
@@ -603,16 +585,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			                                     }
 			});
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV78Wwpbaseobjects_secuserwwds_15_tfsecusername = StringUtil.Concat( StringUtil.RTrim( AV78Wwpbaseobjects_secuserwwds_15_tfsecusername), "%", "");
 			lV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion = StringUtil.Concat( StringUtil.RTrim( AV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion), "%", "");
@@ -700,16 +676,10 @@ namespace GeneXus.Programs.wwpbaseobjects
 			                                     }
 			});
 			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV66Wwpbaseobjects_secuserwwds_3_secusername1 = StringUtil.Concat( StringUtil.RTrim( AV66Wwpbaseobjects_secuserwwds_3_secusername1), "%", "");
-			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1 = StringUtil.Concat( StringUtil.RTrim( AV67Wwpbaseobjects_secuserwwds_4_secuserdescripcion1), "%", "");
 			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV71Wwpbaseobjects_secuserwwds_8_secusername2 = StringUtil.Concat( StringUtil.RTrim( AV71Wwpbaseobjects_secuserwwds_8_secusername2), "%", "");
-			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2 = StringUtil.Concat( StringUtil.RTrim( AV72Wwpbaseobjects_secuserwwds_9_secuserdescripcion2), "%", "");
 			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV76Wwpbaseobjects_secuserwwds_13_secusername3 = StringUtil.Concat( StringUtil.RTrim( AV76Wwpbaseobjects_secuserwwds_13_secusername3), "%", "");
-			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV77Wwpbaseobjects_secuserwwds_14_secuserdescripcion3), "%", "");
 			lV78Wwpbaseobjects_secuserwwds_15_tfsecusername = StringUtil.Concat( StringUtil.RTrim( AV78Wwpbaseobjects_secuserwwds_15_tfsecusername), "%", "");
 			lV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion = StringUtil.Concat( StringUtil.RTrim( AV80Wwpbaseobjects_secuserwwds_17_tfsecuserdescripcion), "%", "");
