@@ -97,9 +97,9 @@ namespace GeneXus.Programs.wwpbaseobjects
          GRIDSDTNOTIFICATIONSDATAS_nEOF = (short)(((AV31GXV1 > AV7SDTNotificationsData.Count) ? 1 : 0));
       }
 
+      /// <summary>The REFRESH handler; home has no Refresh event of its own.</summary>
       protected void Refresh( )
       {
-         send_integrity_footer_hashes( ) ;
       }
 
       /// <summary>The values that the next post-back reads back.</summary>

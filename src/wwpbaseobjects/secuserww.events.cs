@@ -289,7 +289,6 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          /* Execute user event: Refresh */
          E282T2 ();
-         send_integrity_footer_hashes( ) ;
       }
 
       protected void gxgrGrid_refresh( int subGrid_Rows ,
